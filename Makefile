@@ -1,0 +1,11 @@
+# make test: 构建全部项目并在 Xvfb 下用 Mono 运行所有测试
+XUNIT = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+TESTDLL = tests/Alvovo.Tests/bin/Debug/net48/Alvovo.Tests.dll
+
+build:
+	dotnet build tests/Alvovo.Tests
+
+test: build
+	xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TESTDLL) -noappdomain -parallel none
+
+.PHONY: build test
