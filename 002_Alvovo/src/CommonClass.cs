@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Media;
-using System.Net;
+using System.Security;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
@@ -531,9 +531,9 @@ namespace Alvovo
             string html = File.ReadAllText(templatePath + template, Encoding.UTF8);
             for (int i = 0; i < 12; i++)
             {
-                html = html.Replace("[G" + (i + 1) + "]", WebUtility.HtmlEncode(li[i]));
+                html = html.Replace("[G" + (i + 1) + "]", SecurityElement.Escape(li[i]));
             }
-            html = html.Replace("[MODE]", WebUtility.HtmlEncode(li[12]));
+            html = html.Replace("[MODE]", SecurityElement.Escape(li[12]));
             string fileName = templatePath + "G键命令打印.html";
             File.WriteAllText(fileName, html, Encoding.UTF8);
             return fileName;
