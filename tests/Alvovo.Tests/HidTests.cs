@@ -17,6 +17,8 @@ namespace Alvovo.Tests
         sealed class Keyboard : IDisposable
         {
             readonly Process process;
+            readonly string memory;
+            public bool Forget = true;
 
             public Keyboard(string model, string socket)
             {
@@ -24,6 +26,7 @@ namespace Alvovo.Tests
                 while (!File.Exists(Path.Combine(dir, "stubs/Keyboard/keyboard.py")))
                     dir = Path.GetDirectoryName(dir.TrimEnd('/'));
                 Environment.SetEnvironmentVariable("ALVOVO_KEYBOARD", socket);
+                memory = socket + ".json";
                 var info = new ProcessStartInfo("python3", Path.Combine(dir, "stubs/Keyboard/keyboard.py"))
                 {
                     UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
@@ -45,6 +48,8 @@ namespace Alvovo.Tests
             {
                 process.StandardInput.WriteLine("quit");
                 process.WaitForExit(5000);
+                if (Forget)
+                    File.Delete(memory);
             }
         }
 
@@ -103,7 +108,7 @@ namespace Alvovo.Tests
         public void ClearUploadThenSyncReturnsWhatWasStored(string model, int type, int mode)
         {
             string socket = NewSocket();
-            using (var kb = new Keyboard(model, socket))
+            using (var kb = new Keyboard(model, socket) { Forget = false })
             {
                 var dev = new Device(IntPtr.Zero);
                 Assert.Equal(new object[] { true, type, model }, new object[] { dev.Hid.isDeviceDetected, dev.Hid.keyboardType, dev.Hid.folderName });
@@ -129,6 +134,94 @@ namespace Alvovo.Tests
                 Assert.Equal(3, table[1].CmdContent.Single().KeyValue);
                 Assert.Equal(4, dev.Hid.licmdContent.Count);
             }
+        }
+            [Fact]
+        public void Fl8000xSwitchRequestIsAllowedOnlyWhileNoMacroPlays()
+        {
+            using (var kb = new Keyboard("FL8000X", NewSocket()))
+            {
+                var dev = new Device(IntPtr.Zero);
+                Assert.Equal(4, dev.Next().CmdID);
+                dev.Hid.SendDataToDevice64(Macro(1, 1, 65, 1, 3000, 65, 0, 0));
+                AssertStatus(dev.Next(), 0, 1);
+                byte[] ask = { 6, 0xE, 9, 0, 0, 0, 0, 0 };
+                dev.Hid.SetDataOut(ask);
+                AssertStatus(dev.Next(), 9, 1);
+                kb.Command("press 1");
+                dev.Hid.SetDataOut(ask);
+                AssertStatus(dev.Next(), 9, 0);
+            }
+        }
+
+        [Fact]
+        public void KeysRecordedPressedAndDeletedOnTheKeyboardArriveAsReports()
+        {
+            using (var kb = new Keyboard("KC350_B", NewSocket()))
+            {
+                var dev = new Device(IntPtr.Zero);
+                Assert.Equal(4, dev.Next().CmdID);
+                dev.Hid.SendDataToDevice(new CmdWholeEntity { mode = 3, gNumber = 4, cmdType = 2, CmdContent = new List<CmdContentEntity> { new CmdContentEntity { Content = "hi" } } });
+                AssertStatus(dev.Next(), 0, 1);
+                kb.Command("mode 3");
+                kb.Command("press 4");
+                var text = dev.Next();
+                Assert.Equal(new[] { 3, 2, 3, 4, 0 }, new[] { text.CmdID, text.CmdDetail, text.Mode, text.Gnumber, text.KeyValue });
+                kb.Command("record 5 " + string.Join(" ", Enumerable.Range(0, 21).Select(i => (65 + i) + ":" + (i % 2) + ":" + i)));
+                var recorded = Enumerable.Range(0, 21).Select(i => dev.Next()).ToList();
+                Assert.All(recorded, e => Assert.Equal("1 3 5", e.CmdDetail + " " + e.Mode + " " + e.Gnumber));
+                Assert.Equal("65 0 0 1 1 2", string.Join(" ", new[] { recorded[0].KeyValue, recorded[0].EventStatus, recorded[0].EventTime, recorded[0].EventNumber, recorded[0].batch, recorded[0].StatusFlag }));
+                Assert.Equal("85 0 20 1 2 0", string.Join(" ", new[] { recorded[20].KeyValue, recorded[20].EventStatus, recorded[20].EventTime, recorded[20].EventNumber, recorded[20].batch, recorded[20].StatusFlag }));
+                kb.Command("delete 5");
+                var deleted = dev.Next();
+                Assert.Equal(new[] { 3, 5, 0xFF }, new[] { deleted.Mode, deleted.Gnumber, deleted.KeyValue });
+                Assert.NotEqual(1, deleted.CmdDetail);
+            }
+        }
+
+        // The main window: WM_DEVICECHANGE goes to OnDeviceChange, as LannerioStart.WndProc does.
+        sealed class MainWindow : Form
+        {
+            public Device Dev;
+            public readonly List<string> Seen = new List<string>();
+
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 537)
+                {
+                    Dev.Hid.OnDeviceChange(m);
+                    Seen.Add(m.WParam.ToInt32().ToString("X") + " " + Dev.Hid.isDeviceDetected);
+                }
+                base.WndProc(ref m);
+            }
+        }
+
+        // Kept open: the notification thread may still post to it when the keyboard stand-in exits.
+        static MainWindow window;
+
+        [Fact]
+        public void UnplugAndPlugReachTheMainWindowAndPresenceFollows()
+        {
+            using (var kb = new Keyboard("FL8000U", NewSocket()))
+            {
+                window = new MainWindow();
+                window.Dev = new Device(window.Handle);
+                Assert.Equal(4, window.Dev.Next().CmdID);
+                kb.Command("unplug");
+                Pump(() => window.Seen.Count == 1);
+                kb.Command("plug");
+                Pump(() => window.Seen.Count == 2);
+                Assert.Equal(new[] { "8004 False", "8000 True" }, window.Seen);
+                Assert.Equal(4, window.Dev.Hid.keyboardType);
+                Assert.Equal(4, window.Dev.Next().CmdID);
+                Assert.Equal(2, window.Dev.Raw.Count);
+            }
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 5000)
+                Application.DoEvents();
         }
     }
 }
