@@ -126,7 +126,7 @@ namespace Alvovo.Tests
                 Assert.Equal(4, dev.Next().CmdID);
                 Assert.Equal(new byte[] { 6, 1, 0, 0, 0, 0, 0, 0 }, dev.Raw.Take());
                 Assert.True(dev.Hid._isSyncEnd);
-                Assert.Equal(0, dev.Reports.Count);
+                Assert.Empty(dev.Reports);
                 var table = dev.Hid.liGCmdWholeEntity;
                 Assert.Equal(new[] { mode + "/1/1", mode + "/2/4" }, table.Select(e => e.mode + "/" + e.gNumber + "/" + e.cmdType));
                 Assert.Equal(new[] { "65 1 120 1 1", "65 0 300 2 1", "108 1 60000 3 1" },
