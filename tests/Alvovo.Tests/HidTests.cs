@@ -119,6 +119,8 @@ namespace Alvovo.Tests
                 Send(dev.Hid, new CmdWholeEntity { mode = mode, gNumber = 2, cmdType = 4, cmdName = "vol", CmdContent = new List<CmdContentEntity> { new CmdContentEntity { KeyValue = 3 } } });
                 AssertStatus(dev.Next(), 0, 1);
                 AssertStatus(dev.Next(), 0, 1);
+                CmdContentEntity extra;
+                Assert.False(dev.Reports.TryTake(out extra, 300));
             }
             using (var kb = new Keyboard(model, socket))
             {
