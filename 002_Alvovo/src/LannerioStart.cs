@@ -2401,6 +2401,7 @@ namespace Alvovo
                         {
                             // Changing ShowInTaskbar can recreate the window handle, and the new
                             // handle reads CreateParams again.
+                            this.Show();
                             this.ShowInTaskbar = true;
                             this.WindowState = FormWindowState.Normal;
                             this.BringToFront();
