@@ -1,0 +1,572 @@
+/* Stand-in for the Windows window calls (user32, and the kernel32 thread/process/module calls the
+ * program makes) under Mono on X11. A window handle is the X window id Mono gives a Control as
+ * Handle; its top-level window is the ancestor that is a child of the root window.
+ * - SendMessage(WM_SYSCOMMAND, SC_MOVE...) moves the window with the pointer until the button is up.
+ * - Other messages go to the window as the ClientMessage "_SWF_PostMessageAtom" Mono's WinForms
+ *   turns into a call of the control's WndProc (also across processes).
+ * - SetWindowsHookEx(WH_KEYBOARD_LL) reports every key of the display, read through the X RECORD
+ *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT. */
+#define _GNU_SOURCE
+#include <X11/Xlib.h>
+#include <X11/Xatom.h>
+#include <X11/Xutil.h>
+#include <X11/XKBlib.h>
+#include <X11/keysym.h>
+#include <X11/XF86keysym.h>
+#include <X11/extensions/record.h>
+#include <pthread.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+#include <unistd.h>
+#include <malloc.h>
+#include <dlfcn.h>
+#include <sys/syscall.h>
+#include "win32stub.h"
+
+#define WM_KEYDOWN 0x100
+#define WM_KEYUP 0x101
+#define WM_SYSKEYDOWN 0x104
+#define WM_SYSKEYUP 0x105
+#define WM_SYSCOMMAND 0x112
+#define SC_MOVE 0xF010
+#define WH_KEYBOARD_LL 13
+#define LLKHF_EXTENDED 0x01
+#define LLKHF_ALTDOWN 0x20
+#define LLKHF_UP 0x80
+
+/* ---- 本库自己的 X 连接（同步调用共用，加锁） ---- */
+
+static pthread_mutex_t x_lock = PTHREAD_MUTEX_INITIALIZER;
+static Display *x_dpy;
+static int x_failed;                                   /* 本连接上出现过 X 错误 */
+static int (*x_prev_handler)(Display *, XErrorEvent *);
+
+/* 本库连接上的错误（如句柄已失效）只记下，其余交给原来的处理函数（Mono 的） */
+static int x_error(Display *d, XErrorEvent *e)
+{
+    if (d == x_dpy) {
+        x_failed = 1;
+        return 0;
+    }
+    return x_prev_handler ? x_prev_handler(d, e) : 0;
+}
+
+static Display *x_open(void)
+{
+    pthread_mutex_lock(&x_lock);
+    if (!x_dpy) {
+        x_dpy = XOpenDisplay(NULL);
+        if (x_dpy)
+            x_prev_handler = XSetErrorHandler(x_error);
+    }
+    if (!x_dpy)
+        pthread_mutex_unlock(&x_lock);
+    x_failed = 0;
+    return x_dpy;
+}
+
+static void x_close(void)
+{
+    pthread_mutex_unlock(&x_lock);
+}
+
+/* 窗口所在的顶层窗口（根窗口的子窗口；有窗口管理器时是它的外框） */
+static Window toplevel(Display *d, Window w)
+{
+    Window root, parent, *children;
+    unsigned int n;
+    while (XQueryTree(d, w, &root, &parent, &children, &n)) {
+        if (children)
+            XFree(children);
+        if (parent == root || parent == None)
+            return w;
+        w = parent;
+    }
+    return None;
+}
+
+static void send_client_message(Display *d, Window w, long msg, long wparam, long lparam)
+{
+    XEvent ev;
+    memset(&ev, 0, sizeof ev);
+    ev.xclient.type = ClientMessage;
+    ev.xclient.window = w;
+    ev.xclient.message_type = XInternAtom(d, "_SWF_PostMessageAtom", False);
+    ev.xclient.format = 32;
+    ev.xclient.data.l[0] = (long)w;
+    ev.xclient.data.l[1] = msg;
+    ev.xclient.data.l[2] = wparam;
+    ev.xclient.data.l[3] = lparam;
+    XSendEvent(d, w, False, NoEventMask, &ev);
+    XSync(d, False);
+}
+
+/* 按住鼠标键拖动窗口，直到松开（Windows 的移动循环） */
+static void drag_move(Display *d, Window w)
+{
+    Window top = toplevel(d, w), root, child;
+    int px, py, wx, wy, ox, oy, lx, ly;
+    unsigned int mask;
+    if (top == None || !XQueryPointer(d, top, &root, &child, &px, &py, &wx, &wy, &mask))
+        return;
+    XTranslateCoordinates(d, top, root, 0, 0, &ox, &oy, &child);
+    ox = px - ox;
+    oy = py - oy;
+    lx = px;
+    ly = py;
+    while (mask & (Button1Mask | Button2Mask | Button3Mask)) {
+        if (px != lx || py != ly) {
+            XMoveWindow(d, top, px - ox, py - oy);
+            XFlush(d);
+            lx = px;
+            ly = py;
+        }
+        usleep(5000);
+        if (!XQueryPointer(d, top, &root, &child, &px, &py, &wx, &wy, &mask))
+            break;
+    }
+    XSync(d, False);
+}
+
+BOOL ReleaseCapture(void)
+{
+    return 1;
+}
+
+int SendMessage(HWND hWnd, int Msg, int wParam, int lParam)
+{
+    Display *d = x_open();
+    if (!d)
+        return 0;
+    if (Msg == WM_SYSCOMMAND && (wParam & 0xFFF0) == SC_MOVE)
+        drag_move(d, (Window)hWnd);
+    else
+        send_client_message(d, (Window)hWnd, Msg, wParam, lParam);
+    x_close();
+    return 0;
+}
+
+BOOL PostMessage(HWND hWnd, int Msg, int wParam, int lParam)
+{
+    Display *d = x_open();
+    BOOL ok;
+    if (!d)
+        return 0;
+    send_client_message(d, (Window)hWnd, Msg, wParam, lParam);
+    ok = !x_failed;
+    x_close();
+    return ok;
+}
+
+/* 窗口标题：_NET_WM_NAME（UTF-8），没有时 WM_NAME */
+static int title_is(Display *d, Window w, const char *name)
+{
+    Atom type;
+    int format, same = 0;
+    unsigned long n, after;
+    unsigned char *prop = NULL;
+    char *wm_name = NULL;
+    if (XGetWindowProperty(d, w, XInternAtom(d, "_NET_WM_NAME", False), 0, 1024, False,
+                           XInternAtom(d, "UTF8_STRING", False), &type, &format, &n, &after, &prop) == Success
+        && prop && n) {
+        same = strcmp((char *)prop, name) == 0;
+        XFree(prop);
+        return same;
+    }
+    if (prop)
+        XFree(prop);
+    if (XFetchName(d, w, &wm_name) && wm_name) {
+        same = strcmp(wm_name, name) == 0;
+        XFree(wm_name);
+    }
+    return same;
+}
+
+static int class_is(Display *d, Window w, const char *name)
+{
+    XClassHint hint;
+    int same = 0;
+    if (!XGetClassHint(d, w, &hint))
+        return 0;
+    same = (hint.res_class && strcmp(hint.res_class, name) == 0) || (hint.res_name && strcmp(hint.res_name, name) == 0);
+    XFree(hint.res_name);
+    XFree(hint.res_class);
+    return same;
+}
+
+/* 在 w 及其下 depth 层里找标题相符的窗口；返回 Mono 给窗体的句柄（它的客户区子窗口） */
+static Window find_titled(Display *d, Window w, const char *cls, const char *name, int depth)
+{
+    Window root, parent, *children = NULL, found = None;
+    unsigned int n, i;
+    if (!XQueryTree(d, w, &root, &parent, &children, &n))
+        return None;
+    for (i = 0; i < n && found == None; i++) {
+        Window c = children[i];
+        if ((name && title_is(d, c, name)) || (!name && cls && class_is(d, c, cls))) {
+            Window r, p, *cc = NULL;
+            unsigned int m;
+            found = c;
+            if (XQueryTree(d, c, &r, &p, &cc, &m) && m > 0)
+                found = cc[0];
+            if (cc)
+                XFree(cc);
+        } else if (depth > 0)
+            found = find_titled(d, c, cls, name, depth - 1);
+    }
+    if (children)
+        XFree(children);
+    return found;
+}
+
+HWND FindWindow(const char *lpClassName, const char *lpWindowName)
+{
+    Display *d = x_open();
+    Window w = None;
+    if (!d)
+        return NULL;
+    if (lpWindowName || lpClassName)
+        w = find_titled(d, DefaultRootWindow(d), lpClassName, lpWindowName, 2);
+    x_close();
+    return (HWND)w;
+}
+
+/* 没有窗口管理器也没有焦点窗口时，前台是最上面的一个显示着的顶层窗口 */
+static Window topmost(Display *d)
+{
+    Window root, parent, *children = NULL, w = None;
+    unsigned int n;
+    XWindowAttributes a;
+    if (!XQueryTree(d, DefaultRootWindow(d), &root, &parent, &children, &n))
+        return None;
+    while (n-- > 0 && w == None)
+        if (XGetWindowAttributes(d, children[n], &a) && a.map_state == IsViewable && a.width > 1)
+            w = children[n];
+    if (children)
+        XFree(children);
+    return w;
+}
+
+HWND GetForegroundWindow(void)
+{
+    Display *d = x_open();
+    Window w = None;
+    Atom type;
+    int format, revert;
+    unsigned long n, after;
+    unsigned char *prop = NULL;
+    if (!d)
+        return NULL;
+    if (XGetWindowProperty(d, DefaultRootWindow(d), XInternAtom(d, "_NET_ACTIVE_WINDOW", False), 0, 1, False,
+                           XA_WINDOW, &type, &format, &n, &after, &prop) == Success && prop && n)
+        w = *(Window *)prop;
+    if (prop)
+        XFree(prop);
+    if (w == None) {
+        XGetInputFocus(d, &w, &revert);
+        if (w == PointerRoot)
+            w = None;
+    }
+    if (w == None)
+        w = topmost(d);
+    x_close();
+    return (HWND)w;
+}
+
+/* 窗口所属进程（顶层窗口的 _NET_WM_PID）；Linux 上进程主线程的线程号等于进程号 */
+int GetWindowThreadProcessId(HWND hWnd, int *lpdwProcessId)
+{
+    Display *d = x_open();
+    Window top;
+    int pid = 0;
+    Atom type;
+    int format;
+    unsigned long n, after;
+    unsigned char *prop = NULL;
+    if (!d)
+        return 0;
+    top = hWnd ? toplevel(d, (Window)hWnd) : None;
+    if (top != None
+        && XGetWindowProperty(d, top, XInternAtom(d, "_NET_WM_PID", False), 0, 1, False, XA_CARDINAL,
+                              &type, &format, &n, &after, &prop) == Success && prop && n)
+        pid = (int)*(long *)prop;
+    if (prop)
+        XFree(prop);
+    x_close();
+    if (lpdwProcessId)
+        *lpdwProcessId = pid;
+    return pid;
+}
+
+int GetCurrentThreadId(void)
+{
+    return (int)syscall(SYS_gettid);
+}
+
+/* X 的输入焦点按显示而不按线程，没有可连接的输入队列 */
+BOOL AttachThreadInput(int idAttach, int idAttachTo, BOOL fAttach)
+{
+    return idAttach != 0 && idAttachTo != 0 && idAttach != idAttachTo;
+}
+
+BOOL BringWindowToTop(HWND hWnd)
+{
+    Display *d = x_open();
+    Window top;
+    BOOL ok;
+    if (!d)
+        return 0;
+    top = toplevel(d, (Window)hWnd);
+    if (top != None) {
+        XRaiseWindow(d, top);
+        XSync(d, False);
+    }
+    ok = top != None && !x_failed;
+    x_close();
+    return ok;
+}
+
+typedef struct {
+    unsigned int cbSize, fMask;
+    int nMin, nMax;
+    unsigned int nPage;
+    int nPos, nTrackPos;
+} SCROLLINFO;
+
+#define SIF_RANGE 0x1
+#define SIF_PAGE 0x2
+#define SIF_POS 0x4
+
+/* 返回设置后滑块的位置（按给出的范围和页长截取） */
+int SetScrollInfo(HWND hWnd, int nBar, SCROLLINFO *lpsi, BOOL bRedraw)
+{
+    int pos, max;
+    if (!lpsi || !(lpsi->fMask & SIF_POS))
+        return 0;
+    pos = lpsi->nPos;
+    if (lpsi->fMask & SIF_RANGE) {
+        max = lpsi->nMax;
+        if ((lpsi->fMask & SIF_PAGE) && lpsi->nPage > 0)
+            max -= (int)lpsi->nPage - 1;
+        if (pos > max)
+            pos = max;
+        if (pos < lpsi->nMin)
+            pos = lpsi->nMin;
+    }
+    return pos;
+}
+
+/* 收缩工作集：把空闲的堆内存还给系统 */
+BOOL SetProcessWorkingSetSize(HANDLE hProcess, int dwMinimumWorkingSetSize, int dwMaximumWorkingSetSize)
+{
+    malloc_trim(0);
+    return 1;
+}
+
+HANDLE GetModuleHandle(const char *lpModuleName)
+{
+    return dlopen(NULL, RTLD_LAZY);
+}
+
+/* ---- 低级键盘钩子 ---- */
+
+typedef int (*HOOKPROC)(int nCode, int wParam, void *lParam);
+
+typedef struct {
+    int vkCode, scanCode, flags, time;
+    void *dwExtraInfo;
+} KBDLLHOOKSTRUCT;
+
+typedef struct {
+    HOOKPROC proc;
+    Display *ctrl, *data;                              /* RECORD 要两个连接 */
+    XRecordContext ctx;
+    pthread_t thread;
+    pthread_mutex_t lock;                              /* ctrl 连接两个线程都用 */
+    int orphan;                                        /* 在钩子过程里被卸下 */
+    int alt, ctrl_down;                                /* 按下的 Alt / Ctrl 键数 */
+    unsigned int numlock;
+} HOOK;
+
+/* X 键符号 → Windows 虚拟键码；*ext 为扩展键标志 */
+static int vk_of(KeySym k, int *ext)
+{
+    static const struct { KeySym sym; unsigned char vk, ext; } t[] = {
+        {XK_BackSpace, 0x08, 0}, {XK_Tab, 0x09, 0}, {XK_ISO_Left_Tab, 0x09, 0}, {XK_Return, 0x0D, 0},
+        {XK_KP_Enter, 0x0D, 1}, {XK_Pause, 0x13, 0}, {XK_Caps_Lock, 0x14, 0}, {XK_Escape, 0x1B, 0},
+        {XK_space, 0x20, 0}, {XK_Prior, 0x21, 1}, {XK_Next, 0x22, 1}, {XK_End, 0x23, 1}, {XK_Home, 0x24, 1},
+        {XK_Left, 0x25, 1}, {XK_Up, 0x26, 1}, {XK_Right, 0x27, 1}, {XK_Down, 0x28, 1}, {XK_Print, 0x2C, 1},
+        {XK_Insert, 0x2D, 1}, {XK_Delete, 0x2E, 1}, {XK_KP_Prior, 0x21, 0}, {XK_KP_Next, 0x22, 0},
+        {XK_KP_End, 0x23, 0}, {XK_KP_Home, 0x24, 0}, {XK_KP_Left, 0x25, 0}, {XK_KP_Up, 0x26, 0},
+        {XK_KP_Right, 0x27, 0}, {XK_KP_Down, 0x28, 0}, {XK_KP_Insert, 0x2D, 0}, {XK_KP_Delete, 0x2E, 0},
+        {XK_KP_Begin, 0x0C, 0}, {XK_Super_L, 0x5B, 1}, {XK_Super_R, 0x5C, 1}, {XK_Menu, 0x5D, 1},
+        {XK_KP_Multiply, 0x6A, 0}, {XK_KP_Add, 0x6B, 0}, {XK_KP_Separator, 0x6C, 0},
+        {XK_KP_Subtract, 0x6D, 0}, {XK_KP_Decimal, 0x6E, 0}, {XK_KP_Divide, 0x6F, 1},
+        {XK_Num_Lock, 0x90, 1}, {XK_Scroll_Lock, 0x91, 0}, {XK_Shift_L, 0xA0, 0}, {XK_Shift_R, 0xA1, 0},
+        {XK_Control_L, 0xA2, 0}, {XK_Control_R, 0xA3, 1}, {XK_Alt_L, 0xA4, 0}, {XK_Meta_L, 0xA4, 0},
+        {XK_Alt_R, 0xA5, 1}, {XK_ISO_Level3_Shift, 0xA5, 1}, {XK_semicolon, 0xBA, 0}, {XK_equal, 0xBB, 0},
+        {XK_comma, 0xBC, 0}, {XK_minus, 0xBD, 0}, {XK_period, 0xBE, 0}, {XK_slash, 0xBF, 0},
+        {XK_grave, 0xC0, 0}, {XK_bracketleft, 0xDB, 0}, {XK_backslash, 0xDC, 0}, {XK_bracketright, 0xDD, 0},
+        {XK_apostrophe, 0xDE, 0}, {XK_less, 0xE2, 0},
+        {XF86XK_AudioMute, 0xAD, 1}, {XF86XK_AudioLowerVolume, 0xAE, 1}, {XF86XK_AudioRaiseVolume, 0xAF, 1},
+        {XF86XK_AudioNext, 0xB0, 1}, {XF86XK_AudioPrev, 0xB1, 1}, {XF86XK_AudioStop, 0xB2, 1},
+        {XF86XK_AudioPlay, 0xB3, 1}, {XF86XK_Mail, 0xB4, 1}, {XF86XK_HomePage, 0xAC, 1},
+    };
+    size_t i;
+    *ext = 0;
+    if (k >= XK_a && k <= XK_z)
+        return 'A' + (int)(k - XK_a);
+    if (k >= XK_A && k <= XK_Z)
+        return 'A' + (int)(k - XK_A);
+    if (k >= XK_0 && k <= XK_9)
+        return '0' + (int)(k - XK_0);
+    if (k >= XK_KP_0 && k <= XK_KP_9)
+        return 0x60 + (int)(k - XK_KP_0);
+    if (k >= XK_F1 && k <= XK_F24)
+        return 0x70 + (int)(k - XK_F1);
+    for (i = 0; i < sizeof t / sizeof t[0]; i++)
+        if (t[i].sym == k) {
+            *ext = t[i].ext;
+            return t[i].vk;
+        }
+    return 0;
+}
+
+/* 扫描码：evdev 键码减 8 即 PC 第一套扫描码；扩展键取 E0 之后的字节 */
+static int scan_of(int keycode)
+{
+    static const unsigned char ext[][2] = {
+        {96, 0x1C}, {97, 0x1D}, {98, 0x35}, {99, 0x37}, {100, 0x38}, {102, 0x47}, {103, 0x48}, {104, 0x49},
+        {105, 0x4B}, {106, 0x4D}, {107, 0x4F}, {108, 0x50}, {109, 0x51}, {110, 0x52}, {111, 0x53},
+        {119, 0x45}, {125, 0x5B}, {126, 0x5C}, {127, 0x5D},
+    };
+    int code = keycode - 8;
+    size_t i;
+    if (code > 0 && code < 89)
+        return code;
+    for (i = 0; i < sizeof ext / sizeof ext[0]; i++)
+        if (ext[i][0] == code)
+            return ext[i][1];
+    return 0;
+}
+
+static void on_record(XPointer arg, XRecordInterceptData *r)
+{
+    HOOK *h = (HOOK *)arg;
+    const unsigned char *ev = r->data;
+    if (r->category == XRecordFromServer && ev && ((ev[0] & 0x7F) == KeyPress || (ev[0] & 0x7F) == KeyRelease)) {
+        int up = (ev[0] & 0x7F) == KeyRelease, ext, vk, alt, msg;
+        XkbStateRec st;
+        KeySym k;
+        KBDLLHOOKSTRUCT kb;
+        pthread_mutex_lock(&h->lock);
+        XkbGetState(h->ctrl, XkbUseCoreKbd, &st);
+        /* 小键盘按 NumLock 取数字或光标键 */
+        k = XkbKeycodeToKeysym(h->ctrl, ev[1], 0, (st.locked_mods & h->numlock) ? 1 : 0);
+        if (!IsKeypadKey(k) && !IsPrivateKeypadKey(k))
+            k = XkbKeycodeToKeysym(h->ctrl, ev[1], 0, 0);
+        pthread_mutex_unlock(&h->lock);
+        vk = vk_of(k, &ext);
+        if (vk == 0xA4 || vk == 0xA5)
+            h->alt += up ? (h->alt > 0 ? -1 : 0) : 1;
+        if (vk == 0xA2 || vk == 0xA3)
+            h->ctrl_down += up ? (h->ctrl_down > 0 ? -1 : 0) : 1;
+        alt = h->alt > 0;
+        /* Alt 按下时（没有 Ctrl）是系统键；松开 Alt 本身是 WM_KEYUP */
+        if (up)
+            msg = alt && !h->ctrl_down && vk != 0xA4 && vk != 0xA5 ? WM_SYSKEYUP : WM_KEYUP;
+        else
+            msg = (alt && !h->ctrl_down) || vk == 0x79 ? WM_SYSKEYDOWN : WM_KEYDOWN;
+        kb.vkCode = vk;
+        kb.scanCode = scan_of(ev[1]);
+        kb.flags = (ext ? LLKHF_EXTENDED : 0) | (alt ? LLKHF_ALTDOWN : 0) | (up ? LLKHF_UP : 0);
+        memcpy(&kb.time, ev + 4, 4);
+        kb.dwExtraInfo = NULL;
+        if (vk)
+            h->proc(0, msg, &kb);
+    }
+    XRecordFreeData(r);
+}
+
+static void free_hook(HOOK *h)
+{
+    XRecordFreeContext(h->ctrl, h->ctx);
+    XCloseDisplay(h->data);
+    XCloseDisplay(h->ctrl);
+    pthread_mutex_destroy(&h->lock);
+    free(h);
+}
+
+static void *record_thread(void *arg)
+{
+    HOOK *h = (HOOK *)arg;
+    XRecordEnableContext(h->data, h->ctx, on_record, (XPointer)h);
+    if (h->orphan)
+        free_hook(h);
+    return NULL;
+}
+
+HANDLE SetWindowsHookEx(int idHook, HOOKPROC lpfn, HANDLE hMod, int dwThreadId)
+{
+    HOOK *h;
+    XRecordRange *range;
+    XRecordClientSpec all = XRecordAllClients;
+    int major, minor;
+    if (idHook != WH_KEYBOARD_LL || !lpfn)
+        return NULL;
+    h = calloc(1, sizeof *h);
+    h->proc = lpfn;
+    pthread_mutex_init(&h->lock, NULL);
+    h->ctrl = XOpenDisplay(NULL);
+    h->data = XOpenDisplay(NULL);
+    if (!h->ctrl || !h->data || !XRecordQueryVersion(h->ctrl, &major, &minor))
+        goto fail;
+    range = XRecordAllocRange();
+    range->device_events.first = KeyPress;
+    range->device_events.last = KeyRelease;
+    h->ctx = XRecordCreateContext(h->ctrl, 0, &all, 1, &range, 1);
+    XFree(range);
+    if (!h->ctx)
+        goto fail;
+    h->numlock = XkbKeysymToModifiers(h->ctrl, XK_Num_Lock);
+    XSync(h->ctrl, False);
+    if (pthread_create(&h->thread, NULL, record_thread, h) != 0) {
+        XRecordFreeContext(h->ctrl, h->ctx);
+        goto fail;
+    }
+    return h;
+fail:
+    if (h->ctrl)
+        XCloseDisplay(h->ctrl);
+    if (h->data)
+        XCloseDisplay(h->data);
+    pthread_mutex_destroy(&h->lock);
+    free(h);
+    return NULL;
+}
+
+BOOL UnhookWindowsHookEx(HANDLE hhk)
+{
+    HOOK *h = (HOOK *)hhk;
+    if (!h)
+        return 0;
+    pthread_mutex_lock(&h->lock);
+    XRecordDisableContext(h->ctrl, h->ctx);
+    XSync(h->ctrl, False);
+    pthread_mutex_unlock(&h->lock);
+    if (pthread_equal(pthread_self(), h->thread)) {
+        /* 在钩子过程里卸下：记录线程结束时自己收尾 */
+        h->orphan = 1;
+        pthread_detach(h->thread);
+        return 1;
+    }
+    pthread_join(h->thread, NULL);
+    free_hook(h);
+    return 1;
+}
+
+int CallNextHookEx(HANDLE hhk, int nCode, int wParam, void *lParam)
+{
+    return 0;
+}
