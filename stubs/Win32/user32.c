@@ -195,7 +195,35 @@ static int class_is(Display *d, Window w, const char *name)
     return same;
 }
 
-/* 在 w 及其下 depth 层里找标题相符的窗口；返回 Mono 给窗体的句柄（它的客户区子窗口） */
+/* Mono 给窗体的句柄是带标题的窗口的（唯一）子窗口 */
+static Window first_child(Display *d, Window w)
+{
+    Window r, p, *cc = NULL, c = w;
+    unsigned int m;
+    if (XQueryTree(d, w, &r, &p, &cc, &m) && m > 0)
+        c = cc[0];
+    if (cc)
+        XFree(cc);
+    return c;
+}
+
+/* 顶层窗口（或窗口管理器的外框）里带标题的窗口对应的句柄 */
+static Window form_handle(Display *d, Window top)
+{
+    char *name = NULL;
+    Window w = top;
+    int depth;
+    for (depth = 0; depth < 3 && w != None; depth++) {
+        if (XFetchName(d, w, &name) && name) {
+            XFree(name);
+            return first_child(d, w);
+        }
+        w = first_child(d, w);
+    }
+    return first_child(d, top);
+}
+
+/* 在 w 及其下 depth 层里找标题相符的窗口，返回它的句柄 */
 static Window find_titled(Display *d, Window w, const char *cls, const char *name, int depth)
 {
     Window root, parent, *children = NULL, found = None;
@@ -204,15 +232,9 @@ static Window find_titled(Display *d, Window w, const char *cls, const char *nam
         return None;
     for (i = 0; i < n && found == None; i++) {
         Window c = children[i];
-        if ((name && title_is(d, c, name)) || (!name && cls && class_is(d, c, cls))) {
-            Window r, p, *cc = NULL;
-            unsigned int m;
-            found = c;
-            if (XQueryTree(d, c, &r, &p, &cc, &m) && m > 0)
-                found = cc[0];
-            if (cc)
-                XFree(cc);
-        } else if (depth > 0)
+        if ((name && title_is(d, c, name)) || (!name && cls && class_is(d, c, cls)))
+            found = first_child(d, c);
+        else if (depth > 0)
             found = find_titled(d, c, cls, name, depth - 1);
     }
     if (children)
@@ -270,6 +292,8 @@ HWND GetForegroundWindow(void)
     }
     if (w == None)
         w = topmost(d);
+    if (w != None)
+        w = form_handle(d, toplevel(d, w));
     x_close();
     return (HWND)w;
 }
@@ -310,16 +334,20 @@ BOOL AttachThreadInput(int idAttach, int idAttachTo, BOOL fAttach)
     return idAttach != 0 && idAttachTo != 0 && idAttach != idAttachTo;
 }
 
+/* 提到最上面并取得输入焦点（激活） */
 BOOL BringWindowToTop(HWND hWnd)
 {
     Display *d = x_open();
+    XWindowAttributes a;
     Window top;
     BOOL ok;
     if (!d)
         return 0;
     top = toplevel(d, (Window)hWnd);
-    if (top != None) {
+    if (top != None && XGetWindowAttributes(d, top, &a)) {
         XRaiseWindow(d, top);
+        if (a.map_state == IsViewable)
+            XSetInputFocus(d, top, RevertToParent, CurrentTime);
         XSync(d, False);
     }
     ok = top != None && !x_failed;
