@@ -5,7 +5,8 @@
  * - Other messages go to the window as the ClientMessage "_SWF_PostMessageAtom" Mono's WinForms
  *   turns into a call of the control's WndProc (also across processes).
  * - SetWindowsHookEx(WH_KEYBOARD_LL) reports every key of the display, read through the X RECORD
- *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT. */
+ *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT.
+ * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo). */
 #define _GNU_SOURCE
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -365,24 +366,79 @@ typedef struct {
 #define SIF_RANGE 0x1
 #define SIF_PAGE 0x2
 #define SIF_POS 0x4
+#define SIF_TRACKPOS 0x10
 
-/* 返回设置后滑块的位置（按给出的范围和页长截取） */
+/* 窗口的滚动条信息：SetScrollInfo 记下，GetScrollInfo 读回（控件自己的滚动条由 Mono 画，这里只有设置过的） */
+static struct {
+    Window hwnd;
+    int bar;
+    SCROLLINFO si;
+} scroll[64];
+static int scroll_next;
+static pthread_mutex_t scroll_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static int scroll_slot(HWND hWnd, int nBar, int add)
+{
+    int i;
+    for (i = 0; i < 64; i++)
+        if (scroll[i].hwnd == (Window)hWnd && scroll[i].bar == nBar)
+            return i;
+    if (!add)
+        return -1;
+    i = scroll_next;
+    scroll_next = (scroll_next + 1) % 64;
+    memset(&scroll[i], 0, sizeof scroll[i]);
+    scroll[i].hwnd = (Window)hWnd;
+    scroll[i].bar = nBar;
+    return i;
+}
+
+/* 返回设置后滑块的位置（按范围和页长截取） */
 int SetScrollInfo(HWND hWnd, int nBar, SCROLLINFO *lpsi, BOOL bRedraw)
 {
-    int pos, max;
-    if (!lpsi || !(lpsi->fMask & SIF_POS))
-        return 0;
-    pos = lpsi->nPos;
+    SCROLLINFO *si;
+    int max, pos;
+    pthread_mutex_lock(&scroll_lock);
+    si = &scroll[scroll_slot(hWnd, nBar, 1)].si;
     if (lpsi->fMask & SIF_RANGE) {
-        max = lpsi->nMax;
-        if ((lpsi->fMask & SIF_PAGE) && lpsi->nPage > 0)
-            max -= (int)lpsi->nPage - 1;
-        if (pos > max)
-            pos = max;
-        if (pos < lpsi->nMin)
-            pos = lpsi->nMin;
+        si->nMin = lpsi->nMin;
+        si->nMax = lpsi->nMax;
     }
+    if (lpsi->fMask & SIF_PAGE)
+        si->nPage = lpsi->nPage;
+    if (lpsi->fMask & SIF_POS)
+        si->nPos = lpsi->nPos;
+    if (si->nPage > (unsigned int)(si->nMax - si->nMin + 1))
+        si->nPage = si->nMax - si->nMin + 1;
+    max = si->nMax - (si->nPage > 0 ? (int)si->nPage - 1 : 0);
+    if (si->nPos > max)
+        si->nPos = max;
+    if (si->nPos < si->nMin)
+        si->nPos = si->nMin;
+    pos = si->nPos;
+    pthread_mutex_unlock(&scroll_lock);
     return pos;
+}
+
+BOOL GetScrollInfo(HWND hWnd, int nBar, SCROLLINFO *lpsi)
+{
+    int i;
+    pthread_mutex_lock(&scroll_lock);
+    i = scroll_slot(hWnd, nBar, 0);
+    if (i >= 0) {
+        if (lpsi->fMask & SIF_RANGE) {
+            lpsi->nMin = scroll[i].si.nMin;
+            lpsi->nMax = scroll[i].si.nMax;
+        }
+        if (lpsi->fMask & SIF_PAGE)
+            lpsi->nPage = scroll[i].si.nPage;
+        if (lpsi->fMask & SIF_POS)
+            lpsi->nPos = scroll[i].si.nPos;
+        if (lpsi->fMask & SIF_TRACKPOS)
+            lpsi->nTrackPos = scroll[i].si.nPos;
+    }
+    pthread_mutex_unlock(&scroll_lock);
+    return i >= 0;
 }
 
 /* 收缩工作集：把空闲的堆内存还给系统 */
