@@ -288,7 +288,7 @@ HWND GetForegroundWindow(void)
         XFree(prop);
     if (w == None) {
         XGetInputFocus(d, &w, &revert);
-        if (w == PointerRoot)
+        if (w == PointerRoot || w == DefaultRootWindow(d))
             w = None;
     }
     if (w == None)
