@@ -6,6 +6,6 @@ build:
 	dotnet build tests/Alvovo.Tests
 
 test: build
-	MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TESTDLL) -noappdomain -parallel none
+	MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TESTDLL) -parallel none -noshadow
 
 .PHONY: build test
