@@ -1,5 +1,6 @@
 # make test: 构建全部项目并在 Xvfb 下用 Mono 运行所有测试
-XUNIT = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+NUGET_PACKAGES ?= $(HOME)/.nuget/packages
+XUNIT = $(NUGET_PACKAGES)/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 TESTDLL = tests/Alvovo.Tests/bin/Debug/net48/Alvovo.Tests.dll
 
 build:
