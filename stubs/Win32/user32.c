@@ -6,7 +6,9 @@
  *   turns into a call of the control's WndProc (also across processes).
  * - SetWindowsHookEx(WH_KEYBOARD_LL) reports every key of the display, read through the X RECORD
  *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT.
- * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo). */
+ * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo).
+ * - As on Windows, an owned window (WM_TRANSIENT_FOR, set by Mono for Form.Owner) stays above its
+ *   owner: a thread started when the library loads restacks them whenever top-level windows change. */
 #define _GNU_SOURCE
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -451,6 +453,54 @@ BOOL SetProcessWorkingSetSize(HANDLE hProcess, int dwMinimumWorkingSetSize, int 
 HANDLE GetModuleHandle(const char *lpModuleName)
 {
     return dlopen(NULL, RTLD_LAZY);
+}
+
+/* ---- 被拥有的窗口总在拥有者之上 ---- */
+
+/* 把压在拥有者下面的被拥有窗口提到最上面；返回是否动过 */
+static int raise_owned(Display *d)
+{
+    Window root, parent, *c = NULL, owner;
+    unsigned int n, i, j;
+    XWindowAttributes a;
+    int moved = 0;
+    XGrabServer(d);                                    /* 查询期间窗口不会消失 */
+    if (XQueryTree(d, DefaultRootWindow(d), &root, &parent, &c, &n))
+        for (i = 0; i < n && !moved; i++)              /* 由下到上 */
+            if (XGetTransientForHint(d, c[i], &owner) && XGetWindowAttributes(d, c[i], &a) && a.map_state == IsViewable)
+                for (j = i + 1; j < n && !moved; j++)
+                    if (c[j] == owner) {
+                        XRaiseWindow(d, c[i]);
+                        moved = 1;
+                    }
+    XUngrabServer(d);
+    XFlush(d);
+    if (c)
+        XFree(c);
+    return moved;
+}
+
+static void *keep_owned_above(void *arg)
+{
+    Display *d = XOpenDisplay(NULL);
+    XEvent ev;
+    if (!d)
+        return NULL;
+    XSelectInput(d, DefaultRootWindow(d), SubstructureNotifyMask);
+    for (;;) {
+        XNextEvent(d, &ev);
+        if (!XPending(d))                              /* 一批变化之后整理一次 */
+            while (raise_owned(d))
+                ;
+    }
+    return NULL;
+}
+
+__attribute__((constructor)) static void start_owned_watch(void)
+{
+    pthread_t t;
+    if (getenv("DISPLAY") && pthread_create(&t, NULL, keep_owned_above, NULL) == 0)
+        pthread_detach(t);
 }
 
 /* ---- 低级键盘钩子 ---- */
