@@ -1,8 +1,10 @@
 // 代替外部控件库 ControlExs 的 ListBoxExx 与 ListBoxItem：自绘 ListBoxItem（图标、标题、描述）的列表框。
 // canDoubleClick 为 true 时双击延时行（Description 为 "ed"）可就地改毫秒数，ChangeVisble() 收起编辑框。
+// 像 Windows 的列表框一样记下自己的垂直滚动条信息（GetScrollInfo 读得到），并按 WM_VSCROLL/SB_THUMBPOSITION 滚动。
 // 只含本项目调用的成员。
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ControlExs
@@ -30,6 +32,40 @@ namespace ControlExs
         public Color SelectedColor { get; set; }
 
         public bool canDoubleClick { get; set; }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct SCROLLINFO
+        {
+            public uint cbSize, fMask;
+            public int nMin, nMax;
+            public uint nPage;
+            public int nPos, nTrackPos;
+        }
+
+        [DllImport("user32")]
+        private static extern int SetScrollInfo(IntPtr hWnd, int nBar, ref SCROLLINFO lpsi, bool bRedraw);
+
+        // 项目增删、大小或位置变化后都会重绘：此时记下范围（项目数）、页长（显示得下的行数）和首行
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            SCROLLINFO si = new SCROLLINFO();
+            si.cbSize = (uint)Marshal.SizeOf(si);
+            si.fMask = 0x7;                             // SIF_RANGE | SIF_PAGE | SIF_POS
+            si.nMax = Items.Count - 1;
+            si.nPage = (uint)(ClientSize.Height / ItemHeight);
+            si.nPos = TopIndex;
+            SetScrollInfo(Handle, 1, ref si, true);     // SB_VERT
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            // WM_VSCROLL，低字 SB_THUMBPOSITION：滚到高字给的行
+            if (m.Msg == 0x115 && ((int)m.WParam & 0xFFFF) == 4)
+                TopIndex = ((int)m.WParam >> 16) & 0xFFFF;
+            else
+                base.WndProc(ref m);
+        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

@@ -405,6 +405,8 @@ int SetScrollInfo(HWND hWnd, int nBar, SCROLLINFO *lpsi, BOOL bRedraw)
     if (lpsi->fMask & SIF_RANGE) {
         si->nMin = lpsi->nMin;
         si->nMax = lpsi->nMax;
+        if (si->nMin > si->nMax)                       /* 无效的范围当作 0..0 */
+            si->nMin = si->nMax = 0;
     }
     if (lpsi->fMask & SIF_PAGE)
         si->nPage = lpsi->nPage;
