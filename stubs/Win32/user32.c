@@ -520,7 +520,7 @@ typedef struct {
     XRecordContext ctx;
     pthread_t thread;
     pthread_mutex_t lock;                              /* ctrl 连接两个线程都用 */
-    int orphan;                                        /* 在钩子过程里被卸下 */
+    int orphan;                                        /* 已卸下，记录线程结束时收尾 */
     int alt, ctrl_down;                                /* 按下的 Alt / Ctrl 键数 */
     unsigned int numlock;
 } HOOK;
@@ -638,6 +638,8 @@ static void *record_thread(void *arg)
 {
     HOOK *h = (HOOK *)arg;
     XRecordEnableContext(h->data, h->ctx, on_record, (XPointer)h);
+    pthread_mutex_lock(&h->lock);                      /* 等卸钩子的线程放开 h */
+    pthread_mutex_unlock(&h->lock);
     if (h->orphan)
         free_hook(h);
     return NULL;
@@ -685,20 +687,17 @@ fail:
 BOOL UnhookWindowsHookEx(HANDLE hhk)
 {
     HOOK *h = (HOOK *)hhk;
+    pthread_t thread;
     if (!h)
         return 0;
+    thread = h->thread;
+    /* 不等记录线程：它可能正等着本线程执行钩子过程；它结束时自己收尾 */
     pthread_mutex_lock(&h->lock);
+    h->orphan = 1;
     XRecordDisableContext(h->ctrl, h->ctx);
     XSync(h->ctrl, False);
     pthread_mutex_unlock(&h->lock);
-    if (pthread_equal(pthread_self(), h->thread)) {
-        /* 在钩子过程里卸下：记录线程结束时自己收尾 */
-        h->orphan = 1;
-        pthread_detach(h->thread);
-        return 1;
-    }
-    pthread_join(h->thread, NULL);
-    free_hook(h);
+    pthread_detach(thread);
     return 1;
 }
 
