@@ -1,6 +1,8 @@
 // 代替外部控件库 ControlExs 中只换外观的控件：本项目只用到它们继承来的成员，
-// 外加 ContextMenuStrip 的 IsMarginColor（只保存设定值）。
+// 外加 ContextMenuStrip 的 IsMarginColor（只保存设定值）。TabControlEx 不显示选项卡头，页面占满
+// 整个控件（窗体用自己的按钮切换页面，页面内容按整个控件的高度排布）。
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ControlExs
@@ -15,6 +17,10 @@ namespace ControlExs
 
     public class TabControlEx : TabControl
     {
+        public override Rectangle DisplayRectangle
+        {
+            get { return ClientRectangle; }
+        }
     }
 
     public class PanelEx : Panel
