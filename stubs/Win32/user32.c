@@ -8,7 +8,9 @@
  *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT.
  * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo).
  * - As on Windows, an owned window (WM_TRANSIENT_FOR, set by Mono for Form.Owner) stays above its
- *   owner: a thread started when the library loads restacks them whenever top-level windows change. */
+ *   owner, and a click on a top-level window activates it (raises it and gives it the input focus,
+ *   which Mono takes as the active window): a thread started when the library loads restacks them
+ *   whenever top-level windows change, and sees each button press first (one process per display). */
 #define _GNU_SOURCE
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -457,7 +459,7 @@ HANDLE GetModuleHandle(const char *lpModuleName)
     return dlopen(NULL, RTLD_LAZY);
 }
 
-/* ---- 被拥有的窗口总在拥有者之上 ---- */
+/* ---- 被拥有的窗口总在拥有者之上；点击激活 ---- */
 
 /* 把压在拥有者下面的被拥有窗口提到最上面；返回是否动过 */
 static int raise_owned(Display *d)
@@ -482,18 +484,50 @@ static int raise_owned(Display *d)
     return moved;
 }
 
+/* 点中的顶层窗口（还在、显示着、不是弹出菜单一类）提到最上面并取得输入焦点 */
+static void activate_clicked(Display *d, Window top)
+{
+    Window root, parent, *c = NULL;
+    unsigned int n, i;
+    XWindowAttributes a;
+    XGrabServer(d);
+    if (top != None && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &c, &n))
+        for (i = 0; i < n; i++)
+            if (c[i] == top && XGetWindowAttributes(d, top, &a) && a.map_state == IsViewable && !a.override_redirect) {
+                XRaiseWindow(d, top);
+                XSetInputFocus(d, top, RevertToParent, CurrentTime);
+            }
+    XUngrabServer(d);
+    if (c)
+        XFree(c);
+}
+
 static void *keep_owned_above(void *arg)
 {
     Display *d = XOpenDisplay(NULL);
+    Window root;
+    Atom one;
     XEvent ev;
     if (!d)
         return NULL;
-    XSelectInput(d, DefaultRootWindow(d), SubstructureNotifyMask);
+    root = DefaultRootWindow(d);
+    XSelectInput(d, root, SubstructureNotifyMask);
+    /* 点击即激活：每个显示只由一个进程截住鼠标键（先看一眼，再放行给窗口） */
+    one = XInternAtom(d, "_WIN32STUB_ACTIVATE", False);
+    if (XGetSelectionOwner(d, one) == None) {
+        XSetSelectionOwner(d, one, XCreateSimpleWindow(d, root, 0, 0, 1, 1, 0, 0, 0), CurrentTime);
+        XGrabButton(d, AnyButton, AnyModifier, root, False, ButtonPressMask, GrabModeSync, GrabModeAsync, None, None);
+    }
     for (;;) {
         XNextEvent(d, &ev);
+        if (ev.type == ButtonPress) {
+            activate_clicked(d, ev.xbutton.subwindow);
+            XAllowEvents(d, ReplayPointer, CurrentTime);
+        }
         if (!XPending(d))                              /* 一批变化之后整理一次 */
             while (raise_owned(d))
                 ;
+        XFlush(d);
     }
     return NULL;
 }
