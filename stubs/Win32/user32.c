@@ -8,9 +8,11 @@
  *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT.
  * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo).
  * - As on Windows, an owned window (WM_TRANSIENT_FOR, set by Mono for Form.Owner) stays above its
- *   owner, and a click on a top-level window activates it (raises it and gives it the input focus,
- *   which Mono takes as the active window): a thread started when the library loads restacks them
- *   whenever top-level windows change, and sees each button press first (one process per display). */
+ *   owner and is hidden while the owner is minimised, a click on a top-level window activates it (raises it and gives it the input focus,
+ *   which Mono takes as the active window), and minimising hides it until it is activated again:
+ *   a thread started when the library loads restacks them whenever top-level windows change, sees
+ *   each button press first (one process per display) and answers the iconify and activate
+ *   requests Mono sends to the root window. */
 #define _GNU_SOURCE
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -459,22 +461,62 @@ HANDLE GetModuleHandle(const char *lpModuleName)
     return dlopen(NULL, RTLD_LAZY);
 }
 
-/* ---- 被拥有的窗口总在拥有者之上；点击激活 ---- */
+/* ---- 窗口管理：被拥有的窗口跟着拥有者；点击激活；最小化 ---- */
 
-/* 把压在拥有者下面的被拥有窗口提到最上面；返回是否动过 */
-static int raise_owned(Display *d)
+static int viewable(Display *d, Window w)
+{
+    XWindowAttributes a;
+    return XGetWindowAttributes(d, w, &a) && a.map_state == IsViewable;
+}
+
+/* 最小化的记号：_NET_WM_STATE 只有 _NET_WM_STATE_HIDDEN（Mono 由它认作最小化） */
+static int is_hidden(Display *d, Window w)
+{
+    Atom type;
+    int format, hidden;
+    unsigned long n, after;
+    unsigned char *prop = NULL;
+    hidden = XGetWindowProperty(d, w, XInternAtom(d, "_NET_WM_STATE", False), 0, 1, False, XA_ATOM, &type, &format,
+                                &n, &after, &prop) == Success
+             && prop && n == 1 && *(Atom *)prop == XInternAtom(d, "_NET_WM_STATE_HIDDEN", False);
+    if (prop)
+        XFree(prop);
+    return hidden;
+}
+
+/* 收起窗口并记为最小化，或去掉记号重新显示 */
+static void set_hidden(Display *d, Window w, int hide)
+{
+    Atom state = XInternAtom(d, "_NET_WM_STATE", False), hidden = XInternAtom(d, "_NET_WM_STATE_HIDDEN", False);
+    if (hide) {
+        XChangeProperty(d, w, state, XA_ATOM, 32, PropModeReplace, (unsigned char *)&hidden, 1);
+        XUnmapWindow(d, w);
+    } else {
+        XDeleteProperty(d, w, state);
+        XMapWindow(d, w);
+    }
+}
+
+/* 被拥有的窗口跟着拥有者：拥有者最小化时一起收起、恢复时一起显示，显示着的不压在拥有者下面；返回是否动过 */
+static int follow_owners(Display *d)
 {
     Window root, parent, *c = NULL, owner;
     unsigned int n, i, j;
-    XWindowAttributes a;
     int moved = 0;
     XGrabServer(d);                                    /* 查询期间窗口不会消失 */
     if (XQueryTree(d, DefaultRootWindow(d), &root, &parent, &c, &n))
         for (i = 0; i < n && !moved; i++)              /* 由下到上 */
-            if (XGetTransientForHint(d, c[i], &owner) && XGetWindowAttributes(d, c[i], &a) && a.map_state == IsViewable)
-                for (j = i + 1; j < n && !moved; j++)
-                    if (c[j] == owner) {
-                        XRaiseWindow(d, c[i]);
+            if (XGetTransientForHint(d, c[i], &owner))
+                for (j = 0; j < n && !moved; j++)
+                    if (c[j] == owner && j != i) {
+                        if (viewable(d, c[i]) && is_hidden(d, owner))
+                            set_hidden(d, c[i], 1);
+                        else if (!viewable(d, c[i]) && is_hidden(d, c[i]) && viewable(d, owner))
+                            set_hidden(d, c[i], 0);
+                        else if (viewable(d, c[i]) && j > i)
+                            XRaiseWindow(d, c[i]);
+                        else
+                            continue;
                         moved = 1;
                     }
     XUngrabServer(d);
@@ -484,18 +526,27 @@ static int raise_owned(Display *d)
     return moved;
 }
 
-/* 点中的顶层窗口（还在、显示着、不是弹出菜单一类）提到最上面并取得输入焦点 */
-static void activate_clicked(Display *d, Window top)
+/* 窗口管理器对顶层窗口 top（还在、不是弹出菜单一类）做的事：CLICKED 点中、ACTIVATE 程序要激活时，提到
+ * 最上面并取得输入焦点（最小化了的先显示出来）；ICONIFY 最小化 */
+enum { CLICKED, ACTIVATE, ICONIFY };
+
+static void manage(Display *d, Window top, int what)
 {
     Window root, parent, *c = NULL;
     unsigned int n, i;
     XWindowAttributes a;
-    XGrabServer(d);
+    XGrabServer(d);                                    /* 期间窗口不会消失 */
     if (top != None && XQueryTree(d, DefaultRootWindow(d), &root, &parent, &c, &n))
         for (i = 0; i < n; i++)
-            if (c[i] == top && XGetWindowAttributes(d, top, &a) && a.map_state == IsViewable && !a.override_redirect) {
-                XRaiseWindow(d, top);
-                XSetInputFocus(d, top, RevertToParent, CurrentTime);
+            if (c[i] == top && XGetWindowAttributes(d, top, &a) && !a.override_redirect) {
+                if (what == ICONIFY)
+                    set_hidden(d, top, 1);
+                else if (what == ACTIVATE && is_hidden(d, top))
+                    set_hidden(d, top, 0);
+                if (what != ICONIFY && viewable(d, top)) {
+                    XRaiseWindow(d, top);
+                    XSetInputFocus(d, top, RevertToParent, CurrentTime);
+                }
             }
     XUngrabServer(d);
     if (c)
@@ -506,11 +557,13 @@ static void *keep_owned_above(void *arg)
 {
     Display *d = XOpenDisplay(NULL);
     Window root;
-    Atom one;
+    Atom one, change_state, active;
     XEvent ev;
     if (!d)
         return NULL;
     root = DefaultRootWindow(d);
+    change_state = XInternAtom(d, "WM_CHANGE_STATE", False);
+    active = XInternAtom(d, "_NET_ACTIVE_WINDOW", False);
     XSelectInput(d, root, SubstructureNotifyMask);
     /* 点击即激活：每个显示只由一个进程截住鼠标键（先看一眼，再放行给窗口） */
     one = XInternAtom(d, "_WIN32STUB_ACTIVATE", False);
@@ -521,11 +574,16 @@ static void *keep_owned_above(void *arg)
     for (;;) {
         XNextEvent(d, &ev);
         if (ev.type == ButtonPress) {
-            activate_clicked(d, ev.xbutton.subwindow);
+            manage(d, ev.xbutton.subwindow, CLICKED);
             XAllowEvents(d, ReplayPointer, CurrentTime);
         }
+        /* 最小化：XIconifyWindow 给根窗口发 WM_CHANGE_STATE；激活：Mono 给根窗口发 _NET_ACTIVE_WINDOW */
+        if (ev.type == ClientMessage && ev.xclient.message_type == change_state && ev.xclient.data.l[0] == IconicState)
+            manage(d, ev.xclient.window, ICONIFY);
+        if (ev.type == ClientMessage && ev.xclient.message_type == active)
+            manage(d, ev.xclient.window, ACTIVATE);
         if (!XPending(d))                              /* 一批变化之后整理一次 */
-            while (raise_owned(d))
+            while (follow_owners(d))
                 ;
         XFlush(d);
     }
