@@ -12,18 +12,6 @@ namespace Alvovo.Tests
     // Windows 调用在 Mono 下由 stubs/Win32 回答：经项目自己的类调用
     public class WindowsStandInTests
     {
-        class MsgForm : Form
-        {
-            public List<Message> got = new List<Message>();
-
-            protected override void WndProc(ref Message m)
-            {
-                if (m.Msg == CommonClass.WM_VSCROLL)
-                    got.Add(m);
-                base.WndProc(ref m);
-            }
-        }
-
         static void Xdotool(string args)
         {
             using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
@@ -35,24 +23,33 @@ namespace Alvovo.Tests
         {
             HIDCommonClass hid = new HIDCommonClass();
             List<int[]> keys = new List<int[]>();
+            // 像 Windows 一样在安装钩子的（窗体）线程上取消息时执行
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Thread thread = Thread.CurrentThread;
             hid.InsertHook((nCode, wParam, lParam) =>
             {
                 CommonClass.KeyMSG m = (CommonClass.KeyMSG)Marshal.PtrToStructure(lParam, typeof(CommonClass.KeyMSG));
                 lock (keys)
-                    keys.Add(new[] { wParam, m.vkCode, m.flags });
+                    keys.Add(new[] { wParam, m.vkCode, m.flags, Thread.CurrentThread == thread ? 1 : 0 });
                 return 0;
             });
             Xdotool("key a KP_Enter alt+x");
             for (int i = 0; i < 100 && keys.Count < 8; i++)
+            {
                 Thread.Sleep(50);
+                Application.DoEvents();
+            }
             hid.UnInsertHook();
             Xdotool("key b");
             Thread.Sleep(300);
+            Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(old);
             // 小键盘回车带扩展位；按住 Alt 时是 WM_SYSKEYDOWN，xdotool 先松开 Alt
             Assert.Equal(new[]
             {
-                new[] { 0x100, 0x41, 0 }, new[] { 0x101, 0x41, 0x80 }, new[] { 0x100, 13, 1 }, new[] { 0x101, 13, 0x81 },
-                new[] { 0x104, 0xA4, 0x20 }, new[] { 0x104, 0x58, 0x20 }, new[] { 0x101, 0xA4, 0x80 }, new[] { 0x101, 0x58, 0x80 },
+                new[] { 0x100, 0x41, 0, 1 }, new[] { 0x101, 0x41, 0x80, 1 }, new[] { 0x100, 13, 1, 1 }, new[] { 0x101, 13, 0x81, 1 },
+                new[] { 0x104, 0xA4, 0x20, 1 }, new[] { 0x104, 0x58, 0x20, 1 }, new[] { 0x101, 0xA4, 0x80, 1 }, new[] { 0x101, 0x58, 0x80, 1 },
             }, keys.ToArray());
         }
 
@@ -77,23 +74,38 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void ScrollInfoAndPostedScrollMessageReachTheWindow()
+        public void RecorderListScrollBarShowsForALongListAndScrollsIt()
         {
-            using (MsgForm form = new MsgForm())
+            using (Form form = new Form())
             {
+                ControlExs.ListBoxExx list = new ControlExs.ListBoxExx { BorderStyle = BorderStyle.None, DrawMode = DrawMode.OwnerDrawFixed, ItemHeight = 18, Height = 162 };
+                CSharpWin.VScrollBarEx bar = new CSharpWin.VScrollBarEx { Left = 270, Visible = false };
+                form.Controls.Add(list);
+                form.Controls.Add(bar);
                 form.Show();
-                CommonClass.SCROLLINFO si = new CommonClass.SCROLLINFO { fMask = 7, nMax = 49, nPage = 10, nPos = 45 };
-                si.cbSize = (uint)Marshal.SizeOf(si);
-                // 位置截在 nMax - nPage + 1
-                Assert.Equal(40, CommonClass.SetScrollInfo(form.Handle, CommonClass.SB_VERT, ref si, true));
-                Assert.True(CommonClass.PostMessage(form.Handle, CommonClass.WM_VSCROLL,
-                    CommonClass.MakeLong((short)CommonClass.ThumbPosition, 40), IntPtr.Zero));
-                for (int i = 0; i < 40 && form.got.Count == 0; i++)
+                // AlvovoGrand 录制前清空列表后同步滚动条
+                CommonClass common = new CommonClass { controlHandle = list.Handle, tvscroll = bar };
+                common.SetImageListScrollVisible();
+                common.SetImageListScroll();
+                Assert.False(bar.Visible);
+                for (int i = 0; i < 50; i++)
+                    list.Items.Add(new ControlExs.ListBoxItem { Title = "A" });
+                common.SetImageListScrollVisible();
+                common.SetImageListScroll();
+                Assert.True(bar.Visible);
+                Assert.Equal(49, bar.Maximum);
+                // 拖滚动条（vScrollBarEx_Scroll）：位置截在 nMax - nPage + 1，列表滚到那里
+                CommonClass.SCROLLINFO si = common.tvImageListScrollInfo;
+                si.nPos = 45;
+                Assert.Equal(41, CommonClass.SetScrollInfo(list.Handle, CommonClass.SB_VERT, ref si, true));
+                Assert.True(CommonClass.PostMessage(list.Handle, CommonClass.WM_VSCROLL,
+                    CommonClass.MakeLong((short)CommonClass.ThumbPosition, 41), IntPtr.Zero));
+                for (int i = 0; i < 40 && list.TopIndex != 41; i++)
                 {
                     Thread.Sleep(25);
                     Application.DoEvents();
                 }
-                Assert.Equal(4 | 40 << 16, (int)Assert.Single(form.got).WParam);
+                Assert.Equal(41, list.TopIndex);
                 CommonClass.ClearMemory();
             }
         }
