@@ -400,7 +400,7 @@ namespace Alvovo
                     {
                         // Any running process whose name equals AppName locks the profile,
                         // whichever instance it is.
-                        System.Diagnostics.Process[] proccessArray = System.Diagnostics.Process.GetProcesses();
+                        System.Diagnostics.Process[] proccessArray = System.Diagnostics.Process.GetProcessesByName(entity.AppName);
                         foreach (System.Diagnostics.Process proccess in proccessArray)
                         {
                             if (proccess.ProcessName == entity.AppName)

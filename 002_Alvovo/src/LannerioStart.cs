@@ -914,7 +914,7 @@ namespace Alvovo
             // IsStart is seeded from the processes running now, so an app that is already open
             // when the profile loads does not trigger a switch; only a later start does.
             // ProcessName has no ".exe", so the stored app name must not have one either.
-            foreach (Process pro in Process.GetProcesses())
+            foreach (Process pro in Process.GetProcessesByName(appName))
             {
                 if (pro.ProcessName == appName)
                 {
@@ -1648,7 +1648,7 @@ namespace Alvovo
                 entity.AppName = relateApp;
                 entity.IsLock = isLock;
                 entity.ConfigFileName = nowConfigName;
-                foreach (Process pro in Process.GetProcesses())
+                foreach (Process pro in Process.GetProcessesByName(relateApp))
                 {
                     if (pro.ProcessName == relateApp)
                     {
@@ -2025,7 +2025,7 @@ namespace Alvovo
                             entity.IsLock = true;
                         else
                             entity.IsLock = false;
-                        foreach (Process pro in Process.GetProcesses())
+                        foreach (Process pro in Process.GetProcessesByName(rootNode.Attributes["RelatedApp"].Value.ToString()))
                         {
                             if (pro.ProcessName == rootNode.Attributes["RelatedApp"].Value.ToString())
                             {
