@@ -208,6 +208,9 @@ namespace Alvovo.Tests
                 window = new MainWindow();
                 window.Dev = new Device(window.Handle);
                 Assert.Equal(4, window.Dev.Next().CmdID);
+                // The socket watcher polls every 50 ms and may have been started by an earlier window.
+                Pump(() => false, 200);
+                window.Seen.Clear();
                 kb.Command("unplug");
                 Pump(() => window.Seen.Count == 1);
                 kb.Command("plug");
@@ -219,10 +222,10 @@ namespace Alvovo.Tests
             }
         }
 
-        static void Pump(Func<bool> done)
+        static void Pump(Func<bool> done, int timeout = 5000)
         {
             var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
+            while (!done() && watch.ElapsedMilliseconds < timeout)
                 Application.DoEvents();
         }
     }
