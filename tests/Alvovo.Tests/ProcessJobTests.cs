@@ -119,7 +119,8 @@ namespace Alvovo.Tests
             }
 
             // A person right-clicks the tray icon (trayer puts it at the left end of the bottom
-            // edge) and clicks item 0 restore, 1 minimise or 2 exit of the menu that opens.
+            // edge) and clicks item 0 restore, 1 minimise or 2 exit of the menu that opens (a
+            // top-level window 70 px high: three 22 px items).
             public bool Menu(int item, Func<bool> done)
             {
                 for (int i = 0; i < 5; i++)
