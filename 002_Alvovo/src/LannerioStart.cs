@@ -1758,7 +1758,11 @@ namespace Alvovo
                         ++timeIndex;
                         if (timeIndex > 300)
                         {
-                            hid.SendDataToDevice(entity);
+                            // The resend uses the same form as the first send.
+                            if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
+                                hid.SendDataToDevice64(entity);
+                            else
+                                hid.SendDataToDevice(entity);
                             timeIndex = 0;
                         }
                     }
