@@ -9,7 +9,8 @@ Settings (environment):
   ALVOVO_KEYBOARD_STATE  its memory: G-key table, colour, brightness (default <socket>.json)
 
 Connection: on connect it sends vendor id 0x3E2A and its product id (2 + 2 bytes, little-endian),
-then the hello report; afterwards 8-byte reports both ways. Byte 0 is always the report id 0x06.
+then, once ready (HELLO_DELAY later, as a device after being opened), the hello report; afterwards
+8-byte reports both ways. Byte 0 is always the report id 0x06.
 
 PC -> keyboard (F = frame 0x0E keypad family / 0x0D full keyboard; the frame byte is not checked):
   06 04 01 00 00 00 00 00  send the G-key table (records), then the end report
@@ -52,6 +53,7 @@ import time
 VENDOR = 0x3E2A
 PRODUCTS = {"FL8000": 0x8000, "FL8000S": 0x8001, "FL8000U": 0x8002, "FL8000X": 0x8003, "KC350_B": 0x0350}
 KIND_HELLO, KIND_RECORD, KIND_REPORT, KIND_END = 1, 2, 3, 4
+HELLO_DELAY = 0.05
 NAMES = {1: "macro", 2: "text", 3: "mouse", 4: "media", 5: "launch", 6: "hotkey"}
 
 
@@ -70,6 +72,7 @@ class Keyboard:
         self.pending = {}
         self.mode = 1
         self.busy_until = 0.0
+        self.hello_at = None
         self.listener = self.conn = None
         self.inbox = b""
         if os.path.exists(self.state_path):
@@ -109,8 +112,8 @@ class Keyboard:
         self.drop()
         self.conn = conn
         conn.sendall(bytes([VENDOR & 0xFF, VENDOR >> 8, PRODUCTS[self.model] & 0xFF, PRODUCTS[self.model] >> 8]))
-        self.send(KIND_HELLO)
-        log("opened by the PC, hello sent")
+        self.hello_at = time.time() + HELLO_DELAY
+        log("opened by the PC")
 
     # ---- reports ----
     def send(self, kind, detail=0, mode=0, g=0, key=0, down=0, index=0, ms=0):
@@ -235,7 +238,12 @@ class Keyboard:
         typed = b""
         while True:
             waits = [0] + [s for s in (self.listener, self.conn) if s]
-            for r in select.select(waits, [], [])[0]:
+            if self.hello_at and self.conn and time.time() >= self.hello_at:
+                self.hello_at = None
+                self.send(KIND_HELLO)
+                log("hello sent")
+            timeout = max(0, self.hello_at - time.time()) if self.hello_at and self.conn else None
+            for r in select.select(waits, [], [], timeout)[0]:
                 if r is self.listener:
                     self.accept()
                 elif r is self.conn:
