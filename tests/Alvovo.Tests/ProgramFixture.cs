@@ -69,20 +69,7 @@ namespace Alvovo.Tests
             LannerioStart.CopyDirectory(Path.Combine(bin, "dataBase"), Path.Combine(AppData, "FL8000Driver/DataBase"));
             new CommonClass().InsertCmdData(new CmdWholeEntity { cmdType = 4, cmdName = "静音", CmdContent = new List<CmdContentEntity> { new CmdContentEntity { ID = 6, CmdID = 4, CmdDetail = 4, KeyValue = 2, StatusFlag = 2, Content = "静音" } } }, "dataBase", Model);
 
-            string dir = bin;
-            while (!File.Exists(Path.Combine(dir, "stubs/Keyboard/keyboard.py")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var info = new ProcessStartInfo("python3", Path.Combine(dir, "stubs/Keyboard/keyboard.py"))
-            {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-            };
-            info.EnvironmentVariables["ALVOVO_KEYBOARD"] = Socket;
-            info.EnvironmentVariables["ALVOVO_KEYBOARD_MODEL"] = Model;
-            info.EnvironmentVariables["ALVOVO_KEYBOARD_STATE"] = StateFile;
-            keyboard = Process.Start(info);
-            keyboard.ErrorDataReceived += (s, e) => { };
-            keyboard.BeginErrorReadLine();
-            keyboard.StandardOutput.ReadLine();
+            keyboard = StartKeyboard(Model, StateFile);
 
             // Program.Main on an STA thread; it runs Application.Run(new LannerioStart()).
             ui = new Thread(() =>
@@ -104,6 +91,26 @@ namespace Alvovo.Tests
             WaitSync();
             // A person opens the window from the tray icon.
             Call("ToolStripMenuItemMax_Click");
+        }
+
+        // Starts a keyboard stand-in of the model on Socket, plugged in, with its memory in state.
+        public Process StartKeyboard(string model, string state)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/Keyboard/keyboard.py")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            var info = new ProcessStartInfo("python3", Path.Combine(dir, "stubs/Keyboard/keyboard.py"))
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            info.EnvironmentVariables["ALVOVO_KEYBOARD"] = Socket;
+            info.EnvironmentVariables["ALVOVO_KEYBOARD_MODEL"] = model;
+            info.EnvironmentVariables["ALVOVO_KEYBOARD_STATE"] = state;
+            Process process = Process.Start(info);
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginErrorReadLine();
+            process.StandardOutput.ReadLine();
+            return process;
         }
 
         // Waits until the sync with the keyboard has ended and DoAfterSyncEnd has run.
