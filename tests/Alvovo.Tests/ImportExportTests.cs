@@ -95,7 +95,7 @@ namespace Alvovo.Tests
             string folder = Path.Combine(p.AppData, "FL8000Driver/DataBase/FL8000X"), saved = folder + ".saved", state = p.Socket + ".x.json";
             LannerioStart.CopyDirectory(folder, saved);
             File.WriteAllText(Path.Combine(folder, "second.xml"), Profile("secondapp"));
-            File.WriteAllText(state, "{\"table\": [{\"mode\": 1, \"g\": 1, \"type\": 1, \"key\": 0, \"events\": [[65, 1, 1500], [65, 0, 0]]}], \"colour\": 1, \"brightness\": 3}");
+            File.WriteAllText(state, "{\"table\": [{\"mode\": 1, \"g\": 1, \"type\": 1, \"key\": 0, \"events\": [[65, 1, 2500], [65, 0, 0]]}], \"colour\": 1, \"brightness\": 3}");
             Process x = null;
             p.Keyboard("unplug");
             try
@@ -113,8 +113,8 @@ namespace Alvovo.Tests
                 var playing = Stopwatch.StartNew();
                 p.Call("ConfigTwo_MouseDown", two, click);
                 p.WaitUntil(() => p.Ui(() => tip.Visible), "lbTip");
-                p.Ui(() => Assert.Same(one, p.Main.picEx));
-                p.WaitUntil(() => p.Ui(() => !tip.Visible) && playing.ElapsedMilliseconds > 1600, "the macro's end");
+                p.Ui(() => Assert.Equal(new object[] { one, "G键正在执行中，请稍后！" }, new object[] { p.Main.picEx, tip.Text }));
+                p.WaitUntil(() => p.Ui(() => !tip.Visible) && playing.ElapsedMilliseconds > 2600, "the macro's end");
                 foreach (PictureBoxEx slot in new[] { two, one })
                 {
                     p.Call("ConfigTwo_MouseDown", slot, click);
