@@ -613,6 +613,7 @@ typedef struct {
     pthread_t thread;
     pthread_mutex_t lock;                              /* ctrl 连接两个线程都用 */
     int orphan;                                        /* 已卸下，记录线程结束时收尾 */
+    volatile int started;                              /* 服务器已开始记录 */
     int alt, ctrl_down;                                /* 按下的 Alt / Ctrl 键数 */
     unsigned int numlock;
 } HOOK;
@@ -683,6 +684,8 @@ static void on_record(XPointer arg, XRecordInterceptData *r)
 {
     HOOK *h = (HOOK *)arg;
     const unsigned char *ev = r->data;
+    if (r->category == XRecordStartOfData)
+        h->started = 1;
     if (r->category == XRecordFromServer && ev && ((ev[0] & 0x7F) == KeyPress || (ev[0] & 0x7F) == KeyRelease)) {
         int up = (ev[0] & 0x7F) == KeyRelease, ext, vk, alt, msg;
         XkbStateRec st;
@@ -765,6 +768,9 @@ HANDLE SetWindowsHookEx(int idHook, HOOKPROC lpfn, HANDLE hMod, int dwThreadId)
         XRecordFreeContext(h->ctrl, h->ctx);
         goto fail;
     }
+    /* 像 Windows 一样，返回时钩子已生效 */
+    for (major = 0; major < 2000 && !h->started; major++)
+        usleep(1000);
     return h;
 fail:
     if (h->ctrl)
