@@ -199,36 +199,24 @@ static unsigned long notify_window;
 static pthread_t notify_thread;
 static int notify_started;
 
-static void post_device_change(Display **display, long event)
+static void post_device_change(long event)
 {
-    XEvent ev;
-    if (!*display)
-        *display = XOpenDisplay(NULL);
-    if (!*display)
+    Display *display = x_open();
+    if (!display)
         return;
-    memset(&ev, 0, sizeof(ev));
-    ev.xclient.type = ClientMessage;
-    ev.xclient.window = notify_window;
-    ev.xclient.message_type = XInternAtom(*display, "_SWF_PostMessageAtom", False);
-    ev.xclient.format = 32;
-    ev.xclient.data.l[0] = notify_window;
-    ev.xclient.data.l[1] = 537; /* WM_DEVICECHANGE */
-    ev.xclient.data.l[2] = event;
-    ev.xclient.data.l[3] = 0;
-    XSendEvent(*display, notify_window, False, NoEventMask, &ev);
-    XFlush(*display);
+    send_client_message(display, notify_window, 537 /* WM_DEVICECHANGE */, event, 0);
+    x_close();
 }
 
 static void *watch_keyboard(void *arg)
 {
-    Display *display = NULL;
     int present = keyboard_present(), now;
     for (;;) {
         usleep(50000);
         now = keyboard_present();
         if (now != present) {
             present = now;
-            post_device_change(&display, now ? 0x8000 : 0x8004);
+            post_device_change(now ? 0x8000 : 0x8004);
         }
     }
     return NULL;

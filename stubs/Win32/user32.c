@@ -59,7 +59,7 @@ static int x_error(Display *d, XErrorEvent *e)
     return x_prev_handler ? x_prev_handler(d, e) : 0;
 }
 
-static Display *x_open(void)
+Display *x_open(void)
 {
     pthread_mutex_lock(&x_lock);
     if (!x_dpy) {
@@ -73,7 +73,7 @@ static Display *x_open(void)
     return x_dpy;
 }
 
-static void x_close(void)
+void x_close(void)
 {
     pthread_mutex_unlock(&x_lock);
 }
@@ -93,7 +93,7 @@ static Window toplevel(Display *d, Window w)
     return None;
 }
 
-static void send_client_message(Display *d, Window w, long msg, long wparam, long lparam)
+void send_client_message(Display *d, Window w, long msg, long wparam, long lparam)
 {
     XEvent ev;
     memset(&ev, 0, sizeof ev);

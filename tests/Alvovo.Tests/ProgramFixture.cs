@@ -229,6 +229,17 @@ namespace Alvovo.Tests
             }
         }
 
+        static void KeepFromFinalizer(Control control)
+        {
+            GC.SuppressFinalize(control);
+            var components = control.GetType().GetField("components", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(control) as System.ComponentModel.IContainer;
+            if (components != null)
+                foreach (System.ComponentModel.IComponent component in components.Components)
+                    GC.SuppressFinalize(component);
+            foreach (Control child in control.Controls)
+                KeepFromFinalizer(child);
+        }
+
         public void Dispose()
         {
             // Hidden to the tray, the app watcher stopped, then the UI thread's message loop ends
@@ -239,6 +250,11 @@ namespace Alvovo.Tests
             {
                 typeof(LannerioStart).GetField("endThread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, true);
                 typeof(LannerioStart).GetMethod("btn_Minclose_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { null, EventArgs.Empty });
+                // The forms stay undisposed: their finalizers would run at the app domain's
+                // unload, where Mono's Form.Dispose(false) throws and the unload times out.
+                foreach (Form form in Application.OpenForms)
+                    KeepFromFinalizer(form);
+                KeepFromFinalizer(Main);
                 quit.Invoke(null, new object[] { 0 });
             });
             ui.Join(Timeout);
