@@ -508,9 +508,9 @@ namespace Alvovo
                 path = "http://" + path;
             ProcessStartInfo info = new ProcessStartInfo(path);
             info.UseShellExecute = true;
-            //非Windows系统（Mono）：由桌面的默认程序打开
+            //非Windows系统（Mono）：由桌面的默认程序打开，路径中的"\"换成"/"
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                info = new ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false };
+                info = new ProcessStartInfo("xdg-open", "\"" + path.Replace('\\', '/') + "\"") { UseShellExecute = false };
             Process.Start(info);
         }
 

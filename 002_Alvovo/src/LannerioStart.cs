@@ -298,12 +298,12 @@ namespace Alvovo
             // Polls all processes once a second. A linked app that is running while its IsStart is
             // false triggers one profile switch, and IsStart is then set so the same run does not
             // switch again. This loop only sets IsStart to true; toolEdit_Click can clear it. Any
-            // exception, such as reading ProcessName of a process that has just exited, ends the
-            // loop silently.
+            // exception, such as reading ProcessName of a process that has just exited (Mono reads
+            // it late), ends that poll silently.
             endThread = false;
-            try
+            while (!endThread)
             {
-                while (!endThread)
+                try
                 {
                     MethodInvoker method = null;
                     Process pro = null;
@@ -329,12 +329,12 @@ namespace Alvovo
                         }
 
                     }
-                    Thread.Sleep(1000);
                 }
-            }
-            catch (System.Exception)
-            {
+                catch (System.Exception)
+                {
 
+                }
+                Thread.Sleep(1000);
             }
         }
         private void InvokeMethod(Process pro)
@@ -2299,10 +2299,10 @@ namespace Alvovo
                         ent.AppName = relateApp;
                         ent.ConfigFileName = nowConfigName;
                         ent.IsLock = isLock;
-                        // IsStart ends true only if the new app is running. Each non-matching
-                        // process sets it to false, and a match sets it to true and stops the
-                        // loop.
-                        foreach (Process pro in Process.GetProcesses())
+                        // IsStart ends true only if the new app is running: false unless a
+                        // process of that name sets it to true and stops the loop.
+                        ent.IsStart = false;
+                        foreach (Process pro in Process.GetProcessesByName(relateApp))
                         {
                             if (pro.ProcessName == relateApp)
                             {
