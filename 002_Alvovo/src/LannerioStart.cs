@@ -1743,8 +1743,9 @@ namespace Alvovo
                     // for this entity.
                     CanSendData = false;
                     // These four folder names use SendDataToDevice64 and every other model uses
-                    // SendDataToDevice. Config_ClickCommon and picRestore_Click test the same four
-                    // names, so a new model has to be added in all three places.
+                    // SendDataToDevice, here and in the resend below. Config_ClickCommon and
+                    // picRestore_Click test the same four names, so a new model has to be added in
+                    // all four places.
                     if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                         hid.SendDataToDevice64(entity);
                     else
@@ -1758,7 +1759,10 @@ namespace Alvovo
                         ++timeIndex;
                         if (timeIndex > 300)
                         {
-                            hid.SendDataToDevice(entity);
+                            if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
+                                hid.SendDataToDevice64(entity);
+                            else
+                                hid.SendDataToDevice(entity);
                             timeIndex = 0;
                         }
                     }
