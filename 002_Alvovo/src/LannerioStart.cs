@@ -298,12 +298,12 @@ namespace Alvovo
             // Polls all processes once a second. A linked app that is running while its IsStart is
             // false triggers one profile switch, and IsStart is then set so the same run does not
             // switch again. This loop only sets IsStart to true; toolEdit_Click can clear it. Any
-            // exception, such as reading ProcessName of a process that has just exited, ends the
-            // loop silently.
+            // exception, such as reading ProcessName of a process that has just exited (Mono reads
+            // it late), ends that poll silently.
             endThread = false;
-            try
+            while (!endThread)
             {
-                while (!endThread)
+                try
                 {
                     MethodInvoker method = null;
                     Process pro = null;
@@ -329,12 +329,12 @@ namespace Alvovo
                         }
 
                     }
-                    Thread.Sleep(1000);
                 }
-            }
-            catch (System.Exception)
-            {
+                catch (System.Exception)
+                {
 
+                }
+                Thread.Sleep(1000);
             }
         }
         private void InvokeMethod(Process pro)
@@ -1743,8 +1743,9 @@ namespace Alvovo
                     // for this entity.
                     CanSendData = false;
                     // These four folder names use SendDataToDevice64 and every other model uses
-                    // SendDataToDevice. Config_ClickCommon and picRestore_Click test the same four
-                    // names, so a new model has to be added in all three places.
+                    // SendDataToDevice, here and in the resend below. Config_ClickCommon and
+                    // picRestore_Click test the same four names, so a new model has to be added in
+                    // all four places.
                     if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                         hid.SendDataToDevice64(entity);
                     else
@@ -1758,7 +1759,6 @@ namespace Alvovo
                         ++timeIndex;
                         if (timeIndex > 300)
                         {
-                            // The resend uses the same form as the first send.
                             if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                                 hid.SendDataToDevice64(entity);
                             else
@@ -2303,10 +2303,10 @@ namespace Alvovo
                         ent.AppName = relateApp;
                         ent.ConfigFileName = nowConfigName;
                         ent.IsLock = isLock;
-                        // IsStart ends true only if the new app is running. Each non-matching
-                        // process sets it to false, and a match sets it to true and stops the
-                        // loop.
-                        foreach (Process pro in Process.GetProcesses())
+                        // IsStart ends true only if the new app is running: false unless a
+                        // process of that name sets it to true and stops the loop.
+                        ent.IsStart = false;
+                        foreach (Process pro in Process.GetProcessesByName(relateApp))
                         {
                             if (pro.ProcessName == relateApp)
                             {
