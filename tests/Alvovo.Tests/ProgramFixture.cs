@@ -238,6 +238,9 @@ namespace Alvovo.Tests
                     GC.SuppressFinalize(component);
             foreach (Control child in control.Controls)
                 KeepFromFinalizer(child);
+            if (control is Form)
+                foreach (Form owned in ((Form)control).OwnedForms)
+                    KeepFromFinalizer(owned);
         }
 
         public void Dispose()

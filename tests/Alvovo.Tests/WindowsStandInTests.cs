@@ -18,32 +18,50 @@ namespace Alvovo.Tests
                 p.WaitForExit();
         }
 
+        // 测试线程的消息队列：钩子线程 Send 过来的调用由 Pump 在本线程执行
+        sealed class PumpContext : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                using (ManualResetEventSlim done = new ManualResetEventSlim())
+                {
+                    work.Add(() => { d(state); done.Set(); });
+                    done.Wait();
+                }
+            }
+
+            public void Pump(int milliseconds)
+            {
+                Action action;
+                while (work.TryTake(out action, milliseconds))
+                    action();
+            }
+        }
+
         [Fact]
         public void KeyboardHookGetsTypedKeysWithWindowsCodes()
         {
             HIDCommonClass hid = new HIDCommonClass();
             List<int[]> keys = new List<int[]>();
-            // 像 Windows 一样在安装钩子的（窗体）线程上取消息时执行
+            // 像 Windows 一样在安装钩子的线程上取消息时执行（这里由测试线程自己取）
             SynchronizationContext old = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            PumpContext pump = new PumpContext();
+            SynchronizationContext.SetSynchronizationContext(pump);
             Thread thread = Thread.CurrentThread;
             hid.InsertHook((nCode, wParam, lParam) =>
             {
                 CommonClass.KeyMSG m = (CommonClass.KeyMSG)Marshal.PtrToStructure(lParam, typeof(CommonClass.KeyMSG));
-                lock (keys)
-                    keys.Add(new[] { wParam, m.vkCode, m.flags, Thread.CurrentThread == thread ? 1 : 0 });
+                keys.Add(new[] { wParam, m.vkCode, m.flags, Thread.CurrentThread == thread ? 1 : 0 });
                 return 0;
             });
             Xdotool("key a KP_Enter alt+x");
             for (int i = 0; i < 100 && keys.Count < 8; i++)
-            {
-                Thread.Sleep(50);
-                Application.DoEvents();
-            }
+                pump.Pump(50);
             hid.UnInsertHook();
             Xdotool("key b");
-            Thread.Sleep(300);
-            Application.DoEvents();
+            pump.Pump(300);
             SynchronizationContext.SetSynchronizationContext(old);
             // 小键盘回车带扩展位；按住 Alt 时是 WM_SYSKEYDOWN，xdotool 先松开 Alt
             Assert.Equal(new[]
