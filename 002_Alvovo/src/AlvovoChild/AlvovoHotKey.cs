@@ -129,8 +129,8 @@ namespace Alvovo.AlvovoChild
                 child1.cmdType.cmdType = 6;
                 child1.cmdType.cmdName = GetCmdName(rdBtn);
             }
-            obj.DialogResult = DialogResult.OK;
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
         #endregion

@@ -120,9 +120,10 @@ namespace Alvovo.AlvovoChild
                 }   
             }
             //关闭
-            obj.DialogResult = DialogResult.OK;
-            // SaveData reads the selection and opEntity, so it runs before the form is closed.
+            // SaveData reads the selection and opEntity, so it runs before the form is closed
+            // (under Mono setting DialogResult closes it).
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
 

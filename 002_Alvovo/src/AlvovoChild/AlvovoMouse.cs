@@ -110,10 +110,10 @@ namespace Alvovo.AlvovoChild
                 }
             }
 
-            // DialogResult is set before saving and the form is closed only after SaveData has
-            // sent the frame and updated the lists.
-            obj.DialogResult = DialogResult.OK;
+            // Saved before DialogResult is set: under Mono setting it on the modal editor closes
+            // it at once and disposes this page with its buttons.
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
         /// <summary>
