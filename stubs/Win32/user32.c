@@ -4,8 +4,9 @@
  * - SendMessage(WM_SYSCOMMAND, SC_MOVE...) moves the window with the pointer until the button is up.
  * - Other messages go to the window as the ClientMessage "_SWF_PostMessageAtom" Mono's WinForms
  *   turns into a call of the control's WndProc (also across processes).
- * - SetWindowsHookEx(WH_KEYBOARD_LL) reports every key of the display, read through the X RECORD
- *   extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with a KBDLLHOOKSTRUCT.
+ * - SetWindowsHookEx(WH_KEYBOARD_LL) reports every key of the display from its return on, read
+ *   through the X RECORD extension on its own thread and connections, as WM_KEYDOWN/WM_KEYUP with
+ *   a KBDLLHOOKSTRUCT.
  * - A window's scroll bar information is what SetScrollInfo last set for it (read by GetScrollInfo).
  * - As on Windows, an owned window (WM_TRANSIENT_FOR, set by Mono for Form.Owner) stays above its
  *   owner and is hidden while the owner is minimised, a click on a top-level window activates it (raises it and gives it the input focus,
@@ -613,6 +614,8 @@ typedef struct {
     pthread_t thread;
     pthread_mutex_t lock;                              /* ctrl 连接两个线程都用 */
     int orphan;                                        /* 已卸下，记录线程结束时收尾 */
+    int started;                                       /* 记录已开始（或没能开始） */
+    pthread_cond_t start;
     int alt, ctrl_down;                                /* 按下的 Alt / Ctrl 键数 */
     unsigned int numlock;
 } HOOK;
@@ -683,6 +686,12 @@ static void on_record(XPointer arg, XRecordInterceptData *r)
 {
     HOOK *h = (HOOK *)arg;
     const unsigned char *ev = r->data;
+    if (r->category == XRecordStartOfData) {
+        pthread_mutex_lock(&h->lock);
+        h->started = 1;
+        pthread_cond_signal(&h->start);
+        pthread_mutex_unlock(&h->lock);
+    }
     if (r->category == XRecordFromServer && ev && ((ev[0] & 0x7F) == KeyPress || (ev[0] & 0x7F) == KeyRelease)) {
         int up = (ev[0] & 0x7F) == KeyRelease, ext, vk, alt, msg;
         XkbStateRec st;
@@ -723,6 +732,7 @@ static void free_hook(HOOK *h)
     XCloseDisplay(h->data);
     XCloseDisplay(h->ctrl);
     pthread_mutex_destroy(&h->lock);
+    pthread_cond_destroy(&h->start);
     free(h);
 }
 
@@ -731,6 +741,8 @@ static void *record_thread(void *arg)
     HOOK *h = (HOOK *)arg;
     XRecordEnableContext(h->data, h->ctx, on_record, (XPointer)h);
     pthread_mutex_lock(&h->lock);                      /* 等卸钩子的线程放开 h */
+    h->started = 1;
+    pthread_cond_signal(&h->start);
     pthread_mutex_unlock(&h->lock);
     if (h->orphan)
         free_hook(h);
@@ -748,6 +760,7 @@ HANDLE SetWindowsHookEx(int idHook, HOOKPROC lpfn, HANDLE hMod, int dwThreadId)
     h = calloc(1, sizeof *h);
     h->proc = lpfn;
     pthread_mutex_init(&h->lock, NULL);
+    pthread_cond_init(&h->start, NULL);
     h->ctrl = XOpenDisplay(NULL);
     h->data = XOpenDisplay(NULL);
     if (!h->ctrl || !h->data || !XRecordQueryVersion(h->ctrl, &major, &minor))
@@ -765,6 +778,11 @@ HANDLE SetWindowsHookEx(int idHook, HOOKPROC lpfn, HANDLE hMod, int dwThreadId)
         XRecordFreeContext(h->ctrl, h->ctx);
         goto fail;
     }
+    /* 像 Windows 一样，返回时钩子已在收键 */
+    pthread_mutex_lock(&h->lock);
+    while (!h->started)
+        pthread_cond_wait(&h->start, &h->lock);
+    pthread_mutex_unlock(&h->lock);
     return h;
 fail:
     if (h->ctrl)
@@ -772,6 +790,7 @@ fail:
     if (h->data)
         XCloseDisplay(h->data);
     pthread_mutex_destroy(&h->lock);
+    pthread_cond_destroy(&h->start);
     free(h);
     return NULL;
 }
