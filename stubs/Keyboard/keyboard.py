@@ -80,8 +80,10 @@ class Keyboard:
 
     def save(self):
         state = {"table": [self.table[k] for k in sorted(self.table)], "colour": self.colour, "brightness": self.brightness}
-        with open(self.state_path, "w") as f:
+        # written aside and renamed, so a reader never sees a half-written memory
+        with open(self.state_path + ".new", "w") as f:
             json.dump(state, f)
+        os.replace(self.state_path + ".new", self.state_path)
 
     # ---- cable ----
     def plug(self):
