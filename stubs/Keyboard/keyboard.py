@@ -83,7 +83,7 @@ class Keyboard:
 
     def save(self):
         state = {"table": [self.table[k] for k in sorted(self.table)], "colour": self.colour, "brightness": self.brightness}
-        # written whole, then renamed over the old file, so a reader never sees half of it
+        # written aside and renamed, so a reader never sees a half-written memory
         with open(self.state_path + ".new", "w") as f:
             json.dump(state, f)
         os.replace(self.state_path + ".new", self.state_path)

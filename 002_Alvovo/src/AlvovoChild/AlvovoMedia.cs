@@ -120,8 +120,8 @@ namespace Alvovo.AlvovoChild
                 }   
             }
             //关闭
-            // SaveData reads the selection and opEntity, so it runs before the form is closed;
-            // under Mono setting DialogResult on a modal form already closes it.
+            // SaveData reads the selection and opEntity, so it runs before the form is closed
+            // (under Mono setting DialogResult closes it).
             SaveData();
             obj.DialogResult = DialogResult.OK;
             obj.Close();
