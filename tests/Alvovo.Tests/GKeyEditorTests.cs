@@ -32,10 +32,11 @@ namespace Alvovo.Tests
             // A person's click on the key first makes the panel the active window.
             p.Ui(() => panel.Activate());
             p.WaitUntil(() => p.Ui(() => Form.ActiveForm) == panel, "the panel active");
+            AlvovoCommandEdit edit = null;
             try
             {
                 var started = p.Start("btnGCommon_Click", key, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), panel);
-                fill(p.WaitForm<AlvovoCommandEdit>());
+                fill(edit = p.WaitForm<AlvovoCommandEdit>());
                 p.Finish(started);
                 Assert.Equal(new object[] { name, type }, p.Ui(() => new[] { key.Text, key.Tag }));
                 KeyboardMemory.Key stored = null;
@@ -48,9 +49,9 @@ namespace Alvovo.Tests
             }
             finally
             {
-                var edit = p.Ui(() => Application.OpenForms.OfType<AlvovoCommandEdit>().FirstOrDefault());
+                // Closed or not, the editor goes here: its finalizer would leave its owner on another thread.
                 if (edit != null)
-                    p.Ui(() => edit.Close());
+                    p.Ui(() => edit.Dispose());
                 if (p.Ui(() => key.Text) != "")
                 {
                     var started = p.Start("toolStripDelete_Click", null, null, panel);
