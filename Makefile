@@ -7,6 +7,6 @@ build:
 	dotnet build tests/Alvovo.Tests
 
 test: build
-	MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TESTDLL) -parallel none -noshadow
+	MONO_IOMAP=all ALSA_CONFIG_PATH=$(CURDIR)/stubs/Sound/asound.conf xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TESTDLL) -parallel none -noshadow
 
 .PHONY: build test
