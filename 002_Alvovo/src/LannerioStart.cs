@@ -2322,6 +2322,12 @@ namespace Alvovo
                 temp.HoverImage = nowImage;
                 temp.Tag = nowConfigName;
                 temp.ToolTipText = relateApp;
+                // The active profile's new name is the file its G keys are written to from now on.
+                if (temp == picEx)
+                {
+                    sendConfig = nowConfigName;
+                    CommonClass.WriteDefaultConfig(defaultConfig + "|" + sendConfig, hid.folderName);
+                }
             }
         }
 

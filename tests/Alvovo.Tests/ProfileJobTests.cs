@@ -90,6 +90,40 @@ namespace Alvovo.Tests
         }
 
         [Fact]
+        public void AGKeyDeletedAfterTheActiveProfileIsRenamedLeavesTheRenamedFile()
+        {
+            var slot = Create("named", App("named"));
+            try
+            {
+                new CommonClass().InsertCmdData(new CmdWholeEntity { mode = 1, gNumber = 1, cmdType = 4, cmdName = "G1", CmdContent = new List<CmdContentEntity> { new CmdContentEntity { CmdID = 4, CmdDetail = 4, Mode = 1, Gnumber = 1, KeyValue = 5 } } }, "named", p.Model);
+                Switch(slot);
+                var started = Menu(slot, "toolEdit");
+                var dialog = p.WaitForm<AlvovoConfig>();
+                p.SetText(dialog, "txtCmdName", "renamed");
+                p.Click(dialog, "btnSure");
+                p.Finish(started);
+                // G1 deleted through the G-key panel's menu.
+                p.Call("btnSetCommand_Click");
+                var panel = p.WaitForm<AlvovoLeftChild>();
+                p.Call("btnGCommon_Click", p.Find<ImageButton>(panel, "btnGOne"), new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0), panel);
+                p.Ui(() => ProgramFixture.Field<ToolStripDropDown>(panel, "MenuOperate").Close());
+                started = p.Start("toolStripDelete_Click", null, null, panel);
+                p.Click(p.WaitForm<QQMessageBox>(), "btnOK");
+                p.Finish(started);
+                p.Call("btnSetCommand_Click");
+                var root = new XmlDocument();
+                root.Load(Path.Combine(p.DataFolder, "renamed.xml"));
+                Assert.Empty(root.SelectNodes("//GCmd/*").Cast<XmlElement>());
+                Assert.Equal("renamed", CommonClass.ReadDefaultConfig(p.Model)[1]);
+                p.WaitUntil(() => p.KeyboardState().table.Length == 0, "G1 deleted on the keyboard");
+            }
+            finally
+            {
+                Delete(slot);
+            }
+        }
+
+        [Fact]
         public void DeletingTheActiveProfileRemovesItAndFallsBackToConfigOne()
         {
             var start = Keys(p.KeyboardState());
