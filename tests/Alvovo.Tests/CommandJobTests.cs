@@ -190,6 +190,50 @@ namespace Alvovo.Tests
         }
 
         [Fact]
+        public void EditingOneOfTwoGKeysWithTheSameLaunchCommandLeavesTheOther()
+        {
+            string app = Path.Combine(p.AppData, "mark.exe"), other = Path.Combine(p.AppData, "other.exe");
+            File.WriteAllText(app, "");
+            File.WriteAllText(other, "");
+            KeepingGKeys(() =>
+            {
+                // RunMark added to the library, then dragged onto G3 and onto G4.
+                var started = p.Start("btnCommandAdd_Click");
+                var dialog = p.WaitForm<AlvovoCommandEdit>();
+                p.Click(dialog, "btnFastKey");
+                var shortcuts = p.Find<Control>(dialog, "AlvovoShortcuts");
+                p.SetText(shortcuts, "txtCmdName", "RunMark");
+                p.SetText(shortcuts, "txtPath", app);
+                p.Click(shortcuts, "btnSure");
+                p.Finish(started);
+                var command = p.Ui(() => Library.Controls.Cast<Control>().Single(c => c.Text == "RunMark"));
+                WithPanel(panel =>
+                {
+                    foreach (string key in new[] { "btnGThree", "btnGFour" })
+                    {
+                        p.Finish(Raise(command, "OnMouseDown", Mouse(MouseButtons.Left)));
+                        p.Finish(Raise(command, "OnMouseMove", Mouse(MouseButtons.Left, 200)));
+                        p.Finish(Raise(p.Find<Control>(panel, key), "OnMouseEnter", EventArgs.Empty));
+                    }
+                    // G4 edited to start another program; a person's click on it first makes the panel active.
+                    p.Ui(() => panel.Activate());
+                    p.WaitUntil(() => p.Ui(() => Form.ActiveForm) == panel, "the panel active");
+                    started = p.Start("btnGCommon_Click", p.Find<Control>(panel, "btnGFour"), Mouse(MouseButtons.Left), panel);
+                    var edit = p.WaitForm<AlvovoCommandEdit>();
+                    shortcuts = p.Find<Control>(edit, "AlvovoShortcuts");
+                    p.SetText(shortcuts, "txtPath", other);
+                    p.Click(shortcuts, "btnSure");
+                    p.Finish(started);
+                    p.Ui(() => edit.Dispose());
+                    var doc = new XmlDocument();
+                    doc.Load(ProfileFile());
+                    Assert.Equal(new[] { "3 " + app, "4 " + other }, doc.SelectNodes("//GCmd/Cmd[@cmdType='5']").Cast<XmlElement>()
+                        .Select(x => x.GetAttribute("gNumber") + " " + ((XmlElement)x.FirstChild).GetAttribute("Content")).OrderBy(s => s));
+                });
+            });
+        }
+
+        [Fact]
         public void DeletingAGKeyRemovesItFromProfileAndKeyboard()
         {
             KeepingGKeys(() => WithPanel(panel =>

@@ -89,7 +89,7 @@ namespace Alvovo.AlvovoChild
             // Find returns null when no entry matches, and the foreach then throws. The loop body
             // reads only CmdContent[0], so extra items just repeat the same assignments.
             oldEntity = tempSart.liCmdWholeEntity.Find
-                (var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType);
+                (var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
             foreach (CmdContentEntity entity in oldEntity.CmdContent)
             {
                 txtCmdName.Text = oldEntity.cmdName;
