@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using GenericHid;
 using HIDClass.Entity;
@@ -220,6 +222,20 @@ namespace Alvovo.Tests
                 Assert.Equal(4, window.Dev.Next().CmdID);
                 Assert.Equal(2, window.Dev.Raw.Count);
             }
+        }
+
+        // FileToData keeps recorded keys in files: a record list it wrote comes back, and data of
+        // any other type is refused.
+        [Fact]
+        public void RecordDataReadsBackRecordsAndRefusesOtherTypes()
+        {
+            Type files = typeof(HIDCommonClass).Assembly.GetType("GenericHid.FileToData");
+            Func<string, object, object> call = (name, arg) => files.GetMethod(name).Invoke(null, new[] { arg });
+            var keys = new List<KeyRecord> { new KeyRecord { vCode = 65, downUp = true, sleeptime = 20, vKName = "A" } };
+            var back = (List<KeyRecord>)call("BytesToObject", call("ObjectToBytes", keys));
+            Assert.Equal("65 True 20 A", string.Join(" ", back.Select(k => k.vCode + " " + k.downUp + " " + k.sleeptime + " " + k.vKName)));
+            var refused = Assert.Throws<TargetInvocationException>(() => call("BytesToObject", call("ObjectToBytes", new Version(1, 2))));
+            Assert.IsType<SerializationException>(refused.InnerException);
         }
 
         static void Pump(Func<bool> done, int timeout = 5000)

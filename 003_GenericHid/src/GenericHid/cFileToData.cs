@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Windows.Forms;
 using System.Text;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
 
@@ -43,6 +44,29 @@ namespace GenericHid
 
 
 
+    //------------------------------------------------
+    //反序列化只认圧录数据的类型（KeyRecord、strName 及其数组、List、ArrayList，基本类型和字符串），其他类型拒绝
+    //------------------------------------------------
+    sealed class RecordBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName, false);
+            if (type == null || !IsRecordType(type))
+                throw new SerializationException("不允许的类型：" + typeName);
+            return type;
+        }
+
+        static bool IsRecordType(Type type)
+        {
+            if (type.IsArray)
+                return IsRecordType(type.GetElementType());
+            if (type.IsGenericType)
+                return type.GetGenericTypeDefinition() == typeof(List<>) && IsRecordType(type.GetGenericArguments()[0]);
+            return type.IsPrimitive || type == typeof(string) || type == typeof(ArrayList) || type == typeof(KeyRecord) || type == typeof(strName);
+        }
+    }
+
     static class FileToData
     {
         //------------------------------------------------
@@ -62,6 +86,7 @@ namespace GenericHid
         public static object BytesToObject(Byte[] data)
         {
             BinaryFormatter BF = new BinaryFormatter();												//定义二进制格式流
+            BF.Binder = new RecordBinder();															//只还原圧录数据的类型
             MemoryStream MS = new MemoryStream(data);												//将二进制数据读入内存流
             return BF.Deserialize(MS);																//返回对象
         }
@@ -92,7 +117,8 @@ namespace GenericHid
             }
             catch (Exception e)
             {
-
+                FS.Close();																				//关闭文件流
+                throw;																					//保存失败交给调用者
             }
         }
 
