@@ -92,18 +92,10 @@ namespace Alvovo.Tests
         [Fact]
         public void FL8000XRefusesTheSwitchWhileAMacroPlays()
         {
-            string folder = Path.Combine(p.AppData, "FL8000Driver/DataBase/FL8000X"), saved = folder + ".saved", state = p.Socket + ".x.json";
-            LannerioStart.CopyDirectory(folder, saved);
-            File.WriteAllText(Path.Combine(folder, "second.xml"), Profile("secondapp"));
+            string state = p.Socket + ".x.json";
             File.WriteAllText(state, "{\"table\": [{\"mode\": 1, \"g\": 1, \"type\": 1, \"key\": 0, \"events\": [[65, 1, 2500], [65, 0, 0]]}], \"colour\": 1, \"brightness\": 3}");
-            Process x = null;
-            p.Keyboard("unplug");
-            try
+            p.WithKeyboard("FL8000X", state, folder => File.WriteAllText(Path.Combine(folder, "second.xml"), Profile("secondapp")), x =>
             {
-                p.WaitUntil(() => p.Ui(() => !p.Main.hid.isDeviceDetected), "the unplug");
-                x = p.StartKeyboard("FL8000X", state);
-                p.WaitUntil(() => p.Ui(() => p.Main.hid.isDeviceDetected && p.Main.hid.folderName == "FL8000X"), "FL8000X");
-                p.WaitSync();
                 PictureBoxEx one = Slot("ConfigOne"), two = Slot("ConfigTwo");
                 p.Ui(() => Assert.Equal(new object[] { one, "second" }, new object[] { p.Main.picEx, two.Tag }));
                 Control tip = ProgramFixture.Field<Control>(p.Main, "lbTip");
@@ -120,22 +112,7 @@ namespace Alvovo.Tests
                     p.Call("ConfigTwo_MouseDown", slot, click);
                     p.WaitUntil(() => p.Ui(() => p.Main.picEx == slot && one.Enabled), "the switch");
                 }
-            }
-            finally
-            {
-                if (x != null)
-                {
-                    x.StandardInput.WriteLine("quit");
-                    x.WaitForExit(5000);
-                }
-                p.WaitUntil(() => p.Ui(() => !p.Main.hid.isDeviceDetected), "the unplug");
-                Directory.Delete(folder, true);
-                Directory.Move(saved, folder);
-                File.Delete(state);
-                p.Keyboard("plug");
-                p.WaitUntil(() => p.Ui(() => p.Main.hid.isDeviceDetected && p.Main.hid.folderName == p.Model), p.Model);
-                p.WaitSync();
-            }
+            });
         }
     }
 }

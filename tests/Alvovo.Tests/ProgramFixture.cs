@@ -113,6 +113,41 @@ namespace Alvovo.Tests
             return process;
         }
 
+        // Unplugs the keyboard and plugs in one of model instead, its memory in state; prepare
+        // first fills the model's profile folder, which is put back afterwards. action gets the
+        // keyboard once it is synced; then the fixture's keyboard is plugged in again and synced.
+        public void WithKeyboard(string model, string state, Action<string> prepare, Action<Process> action)
+        {
+            string folder = Path.Combine(AppData, "FL8000Driver/DataBase", model), saved = folder + ".saved";
+            LannerioStart.CopyDirectory(folder, saved);
+            Process other = null;
+            Keyboard("unplug");
+            try
+            {
+                prepare(folder);
+                WaitUntil(() => Ui(() => !Main.hid.isDeviceDetected), "the unplug");
+                other = StartKeyboard(model, state);
+                WaitUntil(() => Ui(() => Main.hid.isDeviceDetected && Main.hid.folderName == model), model);
+                WaitSync();
+                action(other);
+            }
+            finally
+            {
+                if (other != null)
+                {
+                    other.StandardInput.WriteLine("quit");
+                    other.WaitForExit(5000);
+                }
+                WaitUntil(() => Ui(() => !Main.hid.isDeviceDetected), "the unplug");
+                Directory.Delete(folder, true);
+                Directory.Move(saved, folder);
+                File.Delete(state);
+                Keyboard("plug");
+                WaitUntil(() => Ui(() => Main.hid.isDeviceDetected && Main.hid.folderName == Model), Model);
+                WaitSync();
+            }
+        }
+
         // Waits until the sync with the keyboard has ended and DoAfterSyncEnd has run.
         public void WaitSync()
         {
