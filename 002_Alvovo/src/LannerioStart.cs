@@ -299,9 +299,10 @@ namespace Alvovo
             // false triggers one profile switch, and IsStart is then set so the same run does not
             // switch again. This loop only sets IsStart to true; toolEdit_Click can clear it. Any
             // exception, such as reading ProcessName of a process that has just exited (Mono reads
-            // it late), ends that poll silently.
+            // it late), ends that poll silently. The loop ends once a later sync has started a newer
+            // watcher in t, since endThread is cleared again by that one.
             endThread = false;
-            while (!endThread)
+            while (!endThread && t == Thread.CurrentThread)
             {
                 try
                 {
@@ -393,7 +394,7 @@ namespace Alvovo
                 // Reports with CmdID 0 are ignored.
                 if (entity.CmdID == 0) return;
                 //判断命令为快捷键RCP或快捷键URL，判断模式为非模式0时执行
-                CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.gNumber == entity.Gnumber);
+                CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.gNumber == entity.Gnumber && var.mode == entity.Mode);
                 if (entity.CmdDetail == 2 && entity.Mode != 0)
                 {
                     method = delegate
@@ -2437,9 +2438,9 @@ namespace Alvovo
                     base.WndProc(ref m);
                     
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    HIDCommonClass.WriteInLog(ex.ToString(), 0);
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using System.Xml;
 using ControlExs;
 using CSharpWin;
+using HIDClass.Entity;
 using Xunit;
 
 namespace Alvovo.Tests
@@ -96,6 +98,7 @@ namespace Alvovo.Tests
             p.Call("btnSetCommand_Click");
             Image main = p.Ui(() => p.Main.BackgroundImage);
             var commands = p.Main.liCmdWholeEntity;
+            var watcher = ProgramFixture.Field<Thread>(p.Main, "t");
             p.Keyboard("unplug");
             try
             {
@@ -123,6 +126,8 @@ namespace Alvovo.Tests
                 Assert.NotSame(commands, p.Main.liCmdWholeEntity);
                 Assert.Contains(p.Main.liCmdWholeEntity, c => c.gNumber == 2 && c.cmdType == 4);
             });
+            // The new sync's app watcher replaces the old one, which stops.
+            p.WaitUntil(() => !watcher.IsAlive, "the old app watcher to stop", 3000);
         }
 
         [Fact]
@@ -140,6 +145,29 @@ namespace Alvovo.Tests
             {
                 DeleteG3();
             }
+        }
+
+        // KC350_B keeps a command per mode on a G key; a press in mode 2 pastes mode 2's text.
+        [Fact]
+        public void PressingATextKeyInModeTwoPastesThatModesText()
+        {
+            string state = p.Socket + ".kc.json";
+            File.WriteAllText(state, "{\"table\": [{\"mode\": 1, \"g\": 1, \"type\": 2, \"key\": 0, \"events\": []}," +
+                " {\"mode\": 2, \"g\": 1, \"type\": 2, \"key\": 0, \"events\": []}], \"colour\": 1, \"brightness\": 3}");
+            p.WithKeyboard("KC350_B", state, folder =>
+            {
+                foreach (var text in new[] { "first", "second" })
+                    new CommonClass().InsertCmdData(new CmdWholeEntity { mode = text == "first" ? 1 : 2, gNumber = 1, cmdType = 2, cmdName = text, CmdContent = new List<CmdContentEntity>
+                        { new CmdContentEntity { ID = 6, CmdID = 4, CmdDetail = 2, StatusFlag = 2, Content = text } } }, "dataBase", "KC350_B");
+            }, kb =>
+            {
+                foreach (var line in new[] { "mode 2", "press 1" })
+                {
+                    kb.StandardInput.WriteLine(line);
+                    kb.StandardOutput.ReadLine();
+                }
+                p.WaitUntil(() => p.Ui(() => Clipboard.GetText()) == "second", "mode 2's text on the clipboard");
+            });
         }
 
         [Fact]
