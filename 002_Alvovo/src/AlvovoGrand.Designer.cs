@@ -17,6 +17,10 @@ namespace Alvovo
             {
                 components.Dispose();
             }
+            // A recording still running when the editor closes (cancel, close) takes its keyboard
+            // hook with it.
+            if (disposing && makeStatus)
+                tempSart.hid.UnInsertHook();
             base.Dispose(disposing);
         }
 

@@ -197,6 +197,11 @@ namespace Alvovo
                     "提示", QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel);
                     if (dr == DialogResult.OK)
                     {
+                        // LoadContent only runs for macros; the command of another type is looked
+                        // up here, as SaveData does.
+                        if (oldEntity == null && obj.cmdEntity.cmdType != 1)
+                            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
+                                 && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
                         //删除xxx.xml文件缓存数据
                         commonClass.DeleteCmdData(oldEntity, tempSart.sendConfig, tempSart.hid.folderName);
                         //删除keyconfig本地数据
@@ -240,6 +245,7 @@ namespace Alvovo
                                 fgParent.cmdType.cmdName = "";
                             }
                         }
+                        tempSart.HongHandlerEvent -= MyHongHandlerEvent;
                         obj.DialogResult = DialogResult.OK;
                         obj.Close();
                     }
@@ -333,12 +339,12 @@ namespace Alvovo
                     temp.Add(int.Parse(item.Title.Substring(0, item.Title.IndexOf("毫"))));
                 }
             }
-            // Assumes the n-th delay row belongs to the n-th listCmd entry and that there are at
-            // least as many delay rows as entries.
+            // The n-th delay row belongs to the n-th listCmd entry. Entries without a delay row (a
+            // recording made with delays off) keep their EventTime.
             int index = 0;
             foreach (var item in listCmd)
             {
-                if(item.EventTime != temp[index])
+                if(index < temp.Count && item.EventTime != temp[index])
                 {
                     item.EventTime = temp[index];
                 }
@@ -417,8 +423,8 @@ namespace Alvovo
                         }
                     }
                 }
-                // Any exception above is swallowed and this Invoke is skipped, so the form then
-                // stays open with the progress image shown.
+                // After an exception above this Invoke is skipped: the form stays open, and the
+                // catch hides the progress image and tells the user.
                 this.Invoke(new MethodInvoker(() =>
                 {
                     picturePro.Visible = false;
@@ -426,8 +432,14 @@ namespace Alvovo
                     obj.Close();
                 }));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (!IsDisposed)
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        picturePro.Visible = false;
+                        QQMessageBox.Show(obj, "保存失败：" + ex.Message, "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
+                    }));
             }
         }
 
@@ -489,9 +501,10 @@ namespace Alvovo
             // with Alt.
             if (wParam == 0x0100 || wParam == 0x0104)
             {
-                // A held key sends repeated keydown messages with the same code. While the last
-                // event was a press of that key they are ignored, so one hold records one press.
-                if (m.vkCode == keyCode && isKeyPress)
+                // A held key sends repeated keydown messages with the same code (keypad Enter is
+                // stored as 108, as below). While the last event was a press of that key they are
+                // ignored, so one hold records one press.
+                if ((m.vkCode == 13 && m.flags == 1 ? 108 : m.vkCode) == keyCode && isKeyPress)
                 {
                     return 0;
                 }
@@ -635,7 +648,13 @@ namespace Alvovo
             chRecordTime.Enabled = true;
             listBoxEx.canDoubleClick = true;
             // Returns before adding anything when not recording or when no key has been captured
-            // yet; the checkbox and double click are still re-enabled.
+            // yet; the checkbox and double click are still re-enabled, and a recording with no
+            // key yet still ends and removes its hook.
+            if (makeStatus && keyCode == -1)
+            {
+                makeStatus = false;
+                tempSart.hid.UnInsertHook();
+            }
             if (!makeStatus || keyCode == -1)
                 return;
             makeStatus = false;
