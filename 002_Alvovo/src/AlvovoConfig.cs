@@ -165,7 +165,7 @@ namespace Alvovo
             MemoryStream ms = new MemoryStream();
             byte[] arr = null;
             processPic.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            arr = ms.GetBuffer();
+            arr = ms.ToArray();
             string processStr = Convert.ToBase64String(arr);
 
             //保存文件到xml中
@@ -349,8 +349,8 @@ namespace Alvovo
                 string appExt = Path.GetExtension(appPath);
                 string[] exts = { ".exe" };                             //只允许exe类型的应用程序
                 processStr = Path.GetFileNameWithoutExtension(appPath);      //获取关联进程的名称
-                // The comparison is case-sensitive, so ".EXE" is rejected too.
-                if (!exts.Contains(appExt))
+                // Extensions are compared in lower case, so ".EXE" is accepted too.
+                if (!exts.Contains(appExt.ToLower()))
                 {
                     MessageBox.Show("仅能打开exe格式的文件！");
                     return;

@@ -461,6 +461,7 @@ namespace Alvovo
                         btnGCommon.Tag = cmdType.cmdType;
                     else btnGCommon.Tag = null;
                 }
+                frm.Dispose();
             }
             else
             {
@@ -542,6 +543,7 @@ namespace Alvovo
                     btnGCommon.Tag = cmdType.cmdType;
                 else btnGCommon.Tag = null;
             }
+            frm.Dispose();
         }
 
         private void AlvovoLeftChild_FormClosed(object sender, FormClosedEventArgs e)
