@@ -101,8 +101,8 @@ namespace Alvovo
         private void AlvovoLeft_MouseEnter(object sender, EventArgs e)
         {
             // The owner must be an LannerioStart; any other owner throws InvalidCastException here.
-            LannerioStart fs = (LannerioStart)this.Owner;
-            fs.SetStatus();
+            LannerioStart lannerioStart = (LannerioStart)this.Owner;
+            lannerioStart.SetStatus();
         }
 
 

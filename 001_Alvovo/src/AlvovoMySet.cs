@@ -318,10 +318,10 @@ namespace Alvovo
                 {
                     if (control is ControlExs.QQRadioButton)
                     {
-                        ControlExs.QQRadioButton _qqRd = (ControlExs.QQRadioButton)control;
-                        if (_qqRd.Checked)
+                        ControlExs.QQRadioButton qqRd = (ControlExs.QQRadioButton)control;
+                        if (qqRd.Checked)
                         {
-                            tempRd = _qqRd;
+                            tempRd = qqRd;
                             break;
                         }
                     }
