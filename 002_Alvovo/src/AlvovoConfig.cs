@@ -81,10 +81,10 @@ namespace Alvovo
             this.txtPath.ForeColor = Color.FromArgb(118, 120, 123);
             // Edit mode needs a selected profile and addConfig false. Tag holds the profile's file
             // name without ".xml".
-            if (lannerioStart.temp != null && addConfig == false)
+            if (lannerioStart.rightClickedSlot != null && addConfig == false)
             {
                 // 加载配置文件的属性到页面
-                this.txtCmdName.Text = lannerioStart.temp.Tag.ToString();
+                this.txtCmdName.Text = lannerioStart.rightClickedSlot.Tag.ToString();
                 // Kept so that saving an edit under the unchanged name is not rejected as a
                 // duplicate.
                 lastName = this.txtCmdName.Text;
@@ -226,7 +226,7 @@ namespace Alvovo
                     string lockStatus = chkLockConfig.Checked == true ? "1" : "0";
                     // The original file is read and saved under the old name, then moved to the
                     // new one. A clash with any other existing name was rejected above.
-                    string xmlPath = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.temp.Tag.ToString() + ".xml";
+                    string xmlPath = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.rightClickedSlot.Tag.ToString() + ".xml";
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(xmlPath);
                     XmlNode xn = xmlDoc.SelectSingleNode("//Root");

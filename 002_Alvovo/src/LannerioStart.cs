@@ -65,27 +65,27 @@ namespace Alvovo
                 // Lock-free subscribe. The combined delegate is stored only if _hongHandler still
                 // holds the value that was read. If another thread changed it in between, the loop
                 // retries with the new value, so no concurrent add or remove is lost.
-                HongHandler hongHandler = _hongHandler;
-                HongHandler hongHandler2;
+                HongHandler current = _hongHandler;
+                HongHandler expected;
                 do
                 {
-                    hongHandler2 = hongHandler;
-                    hongHandler = System.Threading.Interlocked.CompareExchange<HongHandler>(ref _hongHandler, (HongHandler)System.Delegate.Combine(hongHandler2, value), hongHandler);
+                    expected = current;
+                    current = System.Threading.Interlocked.CompareExchange<HongHandler>(ref _hongHandler, (HongHandler)System.Delegate.Combine(expected, value), current);
                 }
-                while (hongHandler != hongHandler2);
+                while (current != expected);
             }
             remove
             {
                 // The same retry loop for unsubscribe, using Delegate.Remove. Removing a handler
                 // that was never added leaves the list unchanged.
-                HongHandler hongHandler = _hongHandler;
-                HongHandler hongHandler2;
+                HongHandler current = _hongHandler;
+                HongHandler expected;
                 do
                 {
-                    hongHandler2 = hongHandler;
-                    hongHandler = System.Threading.Interlocked.CompareExchange<HongHandler>(ref _hongHandler, (HongHandler)System.Delegate.Remove(hongHandler2, value), hongHandler);
+                    expected = current;
+                    current = System.Threading.Interlocked.CompareExchange<HongHandler>(ref _hongHandler, (HongHandler)System.Delegate.Remove(expected, value), current);
                 }
-                while (hongHandler != hongHandler2);
+                while (current != expected);
             }
         }
         public delegate void HongHandler();
@@ -151,7 +151,7 @@ namespace Alvovo
         /// </summary>
         public string sendConfig = "dataBase";//发送到设备端的配置文件
         public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
-        private Thread t = null;
+        private Thread watcherThread = null;
         private bool endThread = false;
         private bool haveReceive = true;
         /// <summary>
@@ -169,7 +169,7 @@ namespace Alvovo
         /// <summary>
         /// The slot last right-clicked, used by the profile menu's edit and delete items.
         /// </summary>
-        public PictureBoxEx temp = null;
+        public PictureBoxEx rightClickedSlot = null;
         public List<List<string>> liLanArr = null;
         private List<string> liLan = null;
         private void LannerioStart_Load(object sender, EventArgs e)
@@ -300,13 +300,13 @@ namespace Alvovo
             // switch again. This loop only sets IsStart to true; toolEdit_Click can clear it. Any
             // exception, such as reading ProcessName of a process that has just exited (Mono reads
             // it late), ends that poll silently. The loop ends once a later sync has started a newer
-            // watcher in t, since endThread is cleared again by that one.
+            // watcher in watcherThread, since endThread is cleared again by that one.
             endThread = false;
-            while (!endThread && t == Thread.CurrentThread)
+            while (!endThread && watcherThread == Thread.CurrentThread)
             {
                 try
                 {
-                    MethodInvoker method = null;
+                    MethodInvoker switchProfile = null;
                     Process pro = null;
                     Process[] processes = Process.GetProcesses();
                     for (int i = 0; i < processes.Length; i++)
@@ -319,12 +319,12 @@ namespace Alvovo
                                 // The delegate is built once but captures pro. Invoke waits for it
                                 // to finish, so it always sees the process of the current
                                 // iteration.
-                                if (method == null)
-                                    method = delegate
+                                if (switchProfile == null)
+                                    switchProfile = delegate
                                     {
                                         InvokeMethod(pro);
                                     };
-                                this.Invoke(method);
+                                this.Invoke(switchProfile);
                                 entity.IsStart = true;
                             }
                         }
@@ -386,8 +386,8 @@ namespace Alvovo
             try
             {                
                 Thread th;               
-                MethodInvoker method = null;
-                MethodInvoker method1 = null;
+                MethodInvoker paste = null;
+                MethodInvoker launch = null;
                 MethodInvoker SetPic = null;
                 MethodInvoker Visible_true = null;
                 MethodInvoker Visible_false = null;
@@ -397,18 +397,18 @@ namespace Alvovo
                 CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.gNumber == entity.Gnumber && var.mode == entity.Mode);
                 if (entity.CmdDetail == 2 && entity.Mode != 0)
                 {
-                    method = delegate
+                    paste = delegate
                     {
                         CopyContent(temp.CmdContent[0].Content);
                     };
                     // Invoke runs CopyContent on the UI thread, which Clipboard needs because it
                     // only works on an STA thread.
-                    this.Invoke(method);
+                    this.Invoke(paste);
                     return;
                 }
                 if (entity.CmdDetail == 5 && entity.Mode != 0)
                 {
-                    method1 = delegate
+                    launch = delegate
                     {
                         // A URL opens in the browser. Anything else is taken as a file or folder
                         // path, launched only when it exists and logged when it does not.
@@ -425,7 +425,7 @@ namespace Alvovo
                                 HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
                         }
                     };
-                    this.Invoke(method1);
+                    this.Invoke(launch);
                     HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail + "," + entity.Mode + "," + entity.Gnumber, 0);
                     return;
                 }
@@ -505,11 +505,11 @@ namespace Alvovo
                     {
                         haveReceive = false;
                         //当panel控件中的小键盘enable属性为假时，不能接受，要获取主窗体的handle，用BeginInvoke方式执行，
-                        MethodInvoker method2 = delegate
+                        MethodInvoker syncEnd = delegate
                         {
                             DoAfterSyncEnd();
                         };
-                        this.BeginInvoke(method2);
+                        this.BeginInvoke(syncEnd);
                     }
                     return;
                 }
@@ -539,11 +539,11 @@ namespace Alvovo
             //查找命令容器中是否存在指定模式和G建时的命令对象，若存在，则更新命令对象，若不存在，则创建并存放到命令容器中
             CmdWholeEntity oldEntity = liCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
             //查找数据库是否存在此命令
-            CmdWholeEntity oldEntity1 = hid.liGCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
-            // oldEntity is the entry in the UI list and oldEntity1 the entry in the device list,
-            // both matched on mode and G number. A report for a key that is only in the UI list is
-            // dropped.
-            if (oldEntity != null && oldEntity1 == null)
+            CmdWholeEntity oldDeviceEntity = hid.liGCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
+            // oldEntity is the entry in the UI list and oldDeviceEntity the entry in the device
+            // list, both matched on mode and G number. A report for a key that is only in the UI
+            // list is dropped.
+            if (oldEntity != null && oldDeviceEntity == null)
             {
                 return;
             }
@@ -553,17 +553,17 @@ namespace Alvovo
                 // KeyValue 0xFF deletes the key. When neither list has it there is nothing to do.
                 // List.Remove with null returns false, so a key missing from one list does not
                 // throw here.
-                if (oldEntity == null && oldEntity1 == null)
+                if (oldEntity == null && oldDeviceEntity == null)
                 {
                     return;
                 }
                 liCmdWholeEntity.Remove(oldEntity);
-                hid.liGCmdWholeEntity.Remove(oldEntity1);
+                hid.liGCmdWholeEntity.Remove(oldDeviceEntity);
                 commonClass.DeleteCmdData(oldEntity, picEx.Tag.ToString(), hid.folderName);
             }
             else
             {
-                if (oldEntity != null && oldEntity1 != null)
+                if (oldEntity != null && oldDeviceEntity != null)
                 {
                     //家庭版本等只支持一个命令设置G键，按下一次，清空之前的命令，置为后按下的命令,专业版支持一个节点添加多个命令，通过输入情况的不同执行不同动作
                     if ((entity.EventNumber == 1 && hid.keyboardType != 6) || (entity.EventNumber == 1 && entity.batch == 1 && hid.keyboardType == 6))
@@ -578,7 +578,7 @@ namespace Alvovo
                         oldEntity.cmdType = entity.CmdDetail;
                         // Insert followed by RemoveAt(index + 1) replaces the device-list entry in
                         // place and keeps its position. index cannot be -1 here, because
-                        // oldEntity1 matched the same mode and G number. Afterwards both lists
+                        // oldDeviceEntity matched the same mode and G number. Afterwards both lists
                         // hold the same object.
                         int index = hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
                         hid.liGCmdWholeEntity.Insert(index, oldEntity);
@@ -645,7 +645,7 @@ namespace Alvovo
         private void DoAfterSyncEnd()
         {
             // Tells the previous app watcher to stop before a new one is started below.
-            if (t != null)
+            if (watcherThread != null)
                 endThread = true;
 
             // Device data is merged into the local files first, so the reads below see it.
@@ -663,11 +663,11 @@ namespace Alvovo
             plCommand.Controls.Clear();
             LoadCmd();
 
-            t = new Thread(delegate ()
+            watcherThread = new Thread(delegate ()
             {
                 FindStartAppAfter();
             });
-            t.Start();
+            watcherThread.Start();
             // The settings button is shown only for keyboard types 3, 4 and 5. For other types it
             // stays hidden as set in the designer.
             if (hid.keyboardType == 3 || hid.keyboardType == 4 || hid.keyboardType == 5)
@@ -779,14 +779,14 @@ namespace Alvovo
                 AddConfigApp(rootNode.Attributes["RelatedApp"].Value.ToString(), rootNode.Attributes["IsLockApp"].Value.ToString(), Path.GetFileNameWithoutExtension(fs.Name));
                 Byte[] array = Convert.FromBase64String(imageString);
                 MemoryStream ms = new MemoryStream(array);
-                Bitmap btp = new Bitmap(ms);
+                Bitmap bmp = new Bitmap(ms);
                 ms.Close();
                 // Files fill the slots in the order GetConfigFile returns them, each taking the
                 // first empty slot.
                 if (ConfigTwo.NormalImage == null)
                 {
-                    ConfigTwo.NormalImage = btp;
-                    ConfigTwo.HoverImage = btp;
+                    ConfigTwo.NormalImage = bmp;
+                    ConfigTwo.HoverImage = bmp;
                     ConfigTwo.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigTwo.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     // The slot whose tag equals sendConfig becomes the selected slot, picEx.
@@ -800,8 +800,8 @@ namespace Alvovo
                 }
                 if (ConfigThree.NormalImage == null)
                 {
-                    ConfigThree.NormalImage = btp;
-                    ConfigThree.HoverImage = btp;
+                    ConfigThree.NormalImage = bmp;
+                    ConfigThree.HoverImage = bmp;
                     ConfigThree.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigThree.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigThree.Tag.ToString() == sendConfig)
@@ -814,8 +814,8 @@ namespace Alvovo
                 }
                 if (ConfigFour.NormalImage == null)
                 {
-                    ConfigFour.NormalImage = btp;
-                    ConfigFour.HoverImage = btp;
+                    ConfigFour.NormalImage = bmp;
+                    ConfigFour.HoverImage = bmp;
                     ConfigFour.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigFour.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigFour.Tag.ToString() == sendConfig)
@@ -828,8 +828,8 @@ namespace Alvovo
                 }
                 if (ConfigFive.NormalImage == null)
                 {
-                    ConfigFive.NormalImage = btp;
-                    ConfigFive.HoverImage = btp;
+                    ConfigFive.NormalImage = bmp;
+                    ConfigFive.HoverImage = bmp;
                     ConfigFive.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigFive.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigFive.Tag.ToString() == sendConfig)
@@ -842,8 +842,8 @@ namespace Alvovo
                 }
                 if (ConfigSix.NormalImage == null)
                 {
-                    ConfigSix.NormalImage = btp;
-                    ConfigSix.HoverImage = btp;
+                    ConfigSix.NormalImage = bmp;
+                    ConfigSix.HoverImage = bmp;
                     ConfigSix.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigSix.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigSix.Tag.ToString() == sendConfig)
@@ -856,8 +856,8 @@ namespace Alvovo
                 }
                 if (ConfigSeven.NormalImage == null)
                 {
-                    ConfigSeven.NormalImage = btp;
-                    ConfigSeven.HoverImage = btp;
+                    ConfigSeven.NormalImage = bmp;
+                    ConfigSeven.HoverImage = bmp;
                     ConfigSeven.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigSeven.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigSeven.Tag.ToString() == sendConfig)
@@ -870,8 +870,8 @@ namespace Alvovo
                 }
                 if (ConfigEight.NormalImage == null)
                 {
-                    ConfigEight.NormalImage = btp;
-                    ConfigEight.HoverImage = btp;
+                    ConfigEight.NormalImage = bmp;
+                    ConfigEight.HoverImage = bmp;
                     ConfigEight.Tag = Path.GetFileNameWithoutExtension(fs.Name);
                     ConfigEight.ToolTipText = rootNode.Attributes["RelatedApp"].Value.ToString();
                     if (ConfigEight.Tag.ToString() == sendConfig)
@@ -1164,13 +1164,13 @@ namespace Alvovo
             button.MouseDown += new MouseEventHandler(imageButton_MouseDown);
             button.MouseUp += new MouseEventHandler(imageButton_MouseUp);
             button.MouseMove += new MouseEventHandler(imageButton_MouseMove);
-            button.GotFocus += new EventHandler(button2_GotFocus);
-            button.LostFocus += new EventHandler(button3_LostFocus);
+            button.GotFocus += new EventHandler(imageButton_GotFocus);
+            button.LostFocus += new EventHandler(imageButton_LostFocus);
             plCommand.Controls.Add(button);
             index++;
         }
 
-        void button2_GotFocus(object sender, EventArgs e)
+        void imageButton_GotFocus(object sender, EventArgs e)
         {
             ImageButton bt = (ImageButton)sender;
             switch ((int)bt.Tag)
@@ -1185,7 +1185,7 @@ namespace Alvovo
             vScrollBarEx.Value = plCommand.VerticalScroll.Value;
         }
 
-        private void button3_LostFocus(object sender, EventArgs e)
+        private void imageButton_LostFocus(object sender, EventArgs e)
         {
             ImageButton ib = (ImageButton)sender;
             switch ((int)ib.Tag)
@@ -1581,12 +1581,12 @@ namespace Alvovo
             // This thread's input is attached to the foreground window's thread for the
             // BringWindowToTop call, so the window can come to the front while another app has the
             // foreground. It is detached straight afterwards.
-            IntPtr HWND = GenericHid.FileIO.GetForegroundWindow();
-            int ForePID = GenericHid.FileIO.GetCurrentThreadId();
-            int AppPID = GenericHid.FileIO.GetWindowThreadProcessId(HWND, IntPtr.Zero);
-            GenericHid.FileIO.AttachThreadInput(ForePID, AppPID, true);
+            IntPtr foregroundWindow = GenericHid.FileIO.GetForegroundWindow();
+            int currentThreadId = GenericHid.FileIO.GetCurrentThreadId();
+            int foregroundThreadId = GenericHid.FileIO.GetWindowThreadProcessId(foregroundWindow, IntPtr.Zero);
+            GenericHid.FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, true);
             GenericHid.FileIO.BringWindowToTop(this.Handle);
-            GenericHid.FileIO.AttachThreadInput(ForePID, AppPID, false);
+            GenericHid.FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, false);
             // The custom window outline is applied again after restoring.
             this.Region = new Region(fromGraphicsPath);
         }
@@ -1638,10 +1638,10 @@ namespace Alvovo
                 QQMessageBox.Show(this, "配置文件已满，不能再继续添加！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                 return;
             }
-            AlvovoConfig fuConfig = new AlvovoConfig();
-            fuConfig.lannerioStart = this;
-            fuConfig.addConfig = true;
-            if (fuConfig.ShowDialog() == DialogResult.OK)
+            AlvovoConfig alvovoConfig = new AlvovoConfig();
+            alvovoConfig.lannerioStart = this;
+            alvovoConfig.addConfig = true;
+            if (alvovoConfig.ShowDialog() == DialogResult.OK)
             {
                 // relateApp, isLock, nowConfigName and nowImage must be set by AlvovoConfig
                 // before it returns OK. IsStart is seeded the same way as in AddConfigApp.
@@ -1724,7 +1724,7 @@ namespace Alvovo
         /// </summary>
         private void DoAfterClearAction()
         {
-            MethodInvoker method1 = null;
+            MethodInvoker showProgress = null;
             // While this is true, hid_HaveReceiveByteDateEvent ignores byte packets, so no sync
             // request starts in the middle of the resend.
             isConfigChange = true;
@@ -1772,12 +1772,12 @@ namespace Alvovo
                 // The delegate is built once and queued with BeginInvoke for every entity. It
                 // reads cmdIndex when it runs, so the percentage shown can be ahead of the entity
                 // that queued it.
-                if (method1 == null)
-                    method1 = delegate
+                if (showProgress == null)
+                    showProgress = delegate
                     {
                         SetVisible(3);
                     };
-                this.BeginInvoke(method1);
+                this.BeginInvoke(showProgress);
                 timeIndex = 0;
             }
             // Queued after all the progress updates, so SetVisible(2) re-enables the slots only
@@ -1841,13 +1841,14 @@ namespace Alvovo
         {
             // Shared handler for all eight slots. InvokeMethod and toolDelete_Click also call it
             // with a synthetic left click. A right click on a filled slot other than ConfigOne
-            // opens the profile menu and stores the slot in temp for the menu handlers.
+            // opens the profile menu and stores the slot in rightClickedSlot for the menu
+            // handlers.
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                temp = (PictureBoxEx)sender;
-                if (temp.NormalImage == null)
+                rightClickedSlot = (PictureBoxEx)sender;
+                if (rightClickedSlot.NormalImage == null)
                     return;
-                if (temp != ConfigOne)
+                if (rightClickedSlot != ConfigOne)
                 {
                     ConfigMeun.Show((PictureBoxEx)sender, e.Location);
                 }
@@ -2171,12 +2172,12 @@ namespace Alvovo
             }
         }
 
-        private void SetPicValue(PictureBoxEx temp, Bitmap bmp, String fileString, String AppString)
+        private void SetPicValue(PictureBoxEx slot, Bitmap bmp, String fileString, String AppString)
         {
-            temp.NormalImage = bmp;
-            temp.HoverImage = bmp;
-            temp.Tag = fileString;
-            temp.ToolTipText = AppString;
+            slot.NormalImage = bmp;
+            slot.HoverImage = bmp;
+            slot.Tag = fileString;
+            slot.ToolTipText = AppString;
         }
 
         /// <summary>
@@ -2262,44 +2263,44 @@ namespace Alvovo
 
         private void toolDelete_Click(object sender, EventArgs e)
         {
-            // temp is the slot that was last right-clicked in ConfigTwo_MouseDown.
-            String fileName = configDataPath + hid.folderName + "\\" + temp.Tag.ToString()+ ".xml";
+            // rightClickedSlot is the slot that was last right-clicked in ConfigTwo_MouseDown.
+            String fileName = configDataPath + hid.folderName + "\\" + rightClickedSlot.Tag.ToString()+ ".xml";
             if (QQMessageBox.Show(this, "是否删除该配置文件！", "提示", QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 // When the file is already gone, the slot and the watcher list are left as they
                 // are.
                 if (File.Exists(fileName))
                 {
-                    // Must run before temp.Tag is cleared below, because the predicate reads
-                    // temp.Tag for each entry.
-                    liCongfigApp.RemoveAll(var => var.ConfigFileName == temp.Tag.ToString());
+                    // Must run before rightClickedSlot.Tag is cleared below, because the predicate
+                    // reads rightClickedSlot.Tag for each entry.
+                    liCongfigApp.RemoveAll(var => var.ConfigFileName == rightClickedSlot.Tag.ToString());
                     File.Delete(fileName);
-                    temp.NormalImage = null;
-                    temp.HoverImage = null;
-                    temp.ToolTipText = null;
-                    temp.Tag = null;
+                    rightClickedSlot.NormalImage = null;
+                    rightClickedSlot.HoverImage = null;
+                    rightClickedSlot.ToolTipText = null;
+                    rightClickedSlot.Tag = null;
                     //如果删除的配置文件时选中的，切换到默认配置文件
-                    MouseEventArgs e1 = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
-                    // Deleting the active profile falls back to ConfigOne. temp still equals picEx
-                    // here, since only the slot's contents were cleared.
-                    if (temp == picEx)
-                        ConfigTwo_MouseDown(ConfigOne, e1);
+                    MouseEventArgs leftClick = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
+                    // Deleting the active profile falls back to ConfigOne. rightClickedSlot still
+                    // equals picEx here, since only the slot's contents were cleared.
+                    if (rightClickedSlot == picEx)
+                        ConfigTwo_MouseDown(ConfigOne, leftClick);
                 }
             }
         }
 
         private void toolEdit_Click(object sender, EventArgs e)
         {
-            AlvovoConfig fuConfig = new AlvovoConfig();
-            fuConfig.lannerioStart = this;
-            fuConfig.addConfig = false;
-            if (fuConfig.ShowDialog() == DialogResult.OK)
+            AlvovoConfig alvovoConfig = new AlvovoConfig();
+            alvovoConfig.lannerioStart = this;
+            alvovoConfig.addConfig = false;
+            if (alvovoConfig.ShowDialog() == DialogResult.OK)
             {
                 // The watcher entry is found by the slot's old app name, so only the first entry
                 // with that name is updated.
                 foreach (ConfigAppEntity ent in liCongfigApp)
                 {
-                    if (ent.AppName == temp.ToolTipText)
+                    if (ent.AppName == rightClickedSlot.ToolTipText)
                     {
                         ent.AppName = relateApp;
                         ent.ConfigFileName = nowConfigName;
@@ -2319,12 +2320,12 @@ namespace Alvovo
                         break;
                     }
                 }
-                temp.NormalImage = nowImage;
-                temp.HoverImage = nowImage;
-                temp.Tag = nowConfigName;
-                temp.ToolTipText = relateApp;
+                rightClickedSlot.NormalImage = nowImage;
+                rightClickedSlot.HoverImage = nowImage;
+                rightClickedSlot.Tag = nowConfigName;
+                rightClickedSlot.ToolTipText = relateApp;
                 // The active profile's new name is the file its G keys are written to from now on.
-                if (temp == picEx)
+                if (rightClickedSlot == picEx)
                 {
                     sendConfig = nowConfigName;
                     CommonClass.WriteDefaultConfig(defaultConfig + "|" + sendConfig, hid.folderName);
@@ -2417,12 +2418,12 @@ namespace Alvovo
                             this.WindowState = FormWindowState.Normal;
                             this.BringToFront();
                             Activate();
-                            IntPtr HWND = GenericHid.FileIO.GetForegroundWindow();
-                            int ForePID = GenericHid.FileIO.GetCurrentThreadId();
-                            int AppPID = GenericHid.FileIO.GetWindowThreadProcessId(HWND, IntPtr.Zero);
-                            GenericHid.FileIO.AttachThreadInput(ForePID, AppPID, true);
+                            IntPtr foregroundWindow = GenericHid.FileIO.GetForegroundWindow();
+                            int currentThreadId = GenericHid.FileIO.GetCurrentThreadId();
+                            int foregroundThreadId = GenericHid.FileIO.GetWindowThreadProcessId(foregroundWindow, IntPtr.Zero);
+                            GenericHid.FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, true);
                             GenericHid.FileIO.BringWindowToTop(this.Handle);
-                            GenericHid.FileIO.AttachThreadInput(ForePID, AppPID, false);
+                            GenericHid.FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, false);
                         }
 
                         if (m.LParam.ToInt32() == 100)

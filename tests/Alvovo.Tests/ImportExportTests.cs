@@ -63,7 +63,7 @@ namespace Alvovo.Tests
                 PictureBoxEx slot = p.Ui(() => Slots.Select(Slot).Single(s => "imported".Equals(s.Tag)));
                 p.Ui(() => Assert.Equal(new object[] { "importedapp", true }, new object[] { slot.ToolTipText, slot.NormalImage != null }));
                 // Deleted as a person does: the slot's menu, then OK.
-                p.Ui(() => p.Main.temp = slot);
+                p.Ui(() => p.Main.rightClickedSlot = slot);
                 started = p.Start("toolDelete_Click");
                 p.Click(p.WaitForm<QQMessageBox>(), "btnOK");
                 p.Finish(started);

@@ -98,7 +98,7 @@ namespace Alvovo.Tests
             p.Call("btnSetCommand_Click");
             Image main = p.Ui(() => p.Main.BackgroundImage);
             var commands = p.Main.liCmdWholeEntity;
-            var watcher = ProgramFixture.Field<Thread>(p.Main, "t");
+            var watcher = ProgramFixture.Field<Thread>(p.Main, "watcherThread");
             p.Keyboard("unplug");
             try
             {
