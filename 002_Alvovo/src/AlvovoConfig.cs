@@ -14,19 +14,19 @@ namespace Alvovo
 {
     public partial class AlvovoConfig : Form
     {
-        private LannerioStart ce;
+        private LannerioStart _lannerioStart;
 
         public LannerioStart lannerioStart
         {
-            set { ce = value; }
-            get { return ce; }
+            set { _lannerioStart = value; }
+            get { return _lannerioStart; }
         }
-        private bool cf;
+        private bool _addConfig;
 
         public bool addConfig
         {
-            get { return cf; }
-            set { cf = value; }
+            get { return _addConfig; }
+            set { _addConfig = value; }
         }
 
         string processStr = string.Empty;   //定义获取的进程名称变量

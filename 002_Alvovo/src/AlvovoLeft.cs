@@ -85,8 +85,8 @@ namespace Alvovo
         private void AlvovoLeft_MouseEnter(object sender, EventArgs e)
         {
             // The cast throws unless the owner is an LannerioStart.
-            LannerioStart ftr = (LannerioStart)this.Owner;
-            ftr.SetStatus();
+            LannerioStart lannerioStart = (LannerioStart)this.Owner;
+            lannerioStart.SetStatus();
         }
 
         /// <summary>

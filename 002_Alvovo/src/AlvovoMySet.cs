@@ -154,8 +154,8 @@ namespace Alvovo
                         {
                             if (c.Tag.ToString() == colorIndex.ToString())
                             {
-                                QQRadioButton rbUpa = (QQRadioButton)c;
-                                rbUpa.Checked = true;
+                                QQRadioButton radioButton = (QQRadioButton)c;
+                                radioButton.Checked = true;
                             }
                         }
                     }
@@ -169,9 +169,9 @@ namespace Alvovo
                         {
                             if (c.Tag.ToString() == colorIndex.ToString())
                             {
-                                QQRadioButton rbUpa = (QQRadioButton)c;
-                                rbUpa.Checked = true;
-                                tempRd = rbUpa;
+                                QQRadioButton radioButton = (QQRadioButton)c;
+                                radioButton.Checked = true;
+                                tempRd = radioButton;
                                 // Blinks the saved choice every 300 ms until the user picks
                                 // another.
                                 timer.Start();
@@ -205,11 +205,11 @@ namespace Alvovo
                 {
                     if (c is QQRadioButton)
                     {
-                        QQRadioButton rbUpa = (QQRadioButton)c;
+                        QQRadioButton radioButton = (QQRadioButton)c;
                         // If no button is checked, colorIndex keeps the value loaded from the
                         // file.
-                        if (rbUpa.Checked == true)
-                            colorIndex = int.Parse(rbUpa.Tag.ToString());
+                        if (radioButton.Checked == true)
+                            colorIndex = int.Parse(radioButton.Tag.ToString());
                     }
                 }
             }
@@ -219,9 +219,9 @@ namespace Alvovo
                 {
                     if (c is QQRadioButton)
                     {
-                        QQRadioButton rbUpa = (QQRadioButton)c;
-                        if (rbUpa.Checked == true)
-                            colorIndex = int.Parse(rbUpa.Tag.ToString());
+                        QQRadioButton radioButton = (QQRadioButton)c;
+                        if (radioButton.Checked == true)
+                            colorIndex = int.Parse(radioButton.Tag.ToString());
                     }
                 }
             }
@@ -361,10 +361,10 @@ namespace Alvovo
                 {
                     if (c is QQRadioButton)
                     {
-                        QQRadioButton rbUpa = (QQRadioButton)c;
-                        if (rbUpa.Checked == true)
+                        QQRadioButton radioButton = (QQRadioButton)c;
+                        if (radioButton.Checked == true)
                         {
-                            tempRd = rbUpa;
+                            tempRd = radioButton;
                             break;
                         }
                     }
