@@ -20,7 +20,7 @@ namespace Alvovo
             // A recording still running when the editor closes (cancel, close) takes its keyboard
             // hook with it.
             if (disposing && makeStatus)
-                tempSart.hid.UnInsertHook();
+                lannerioStart.hid.UnInsertHook();
             base.Dispose(disposing);
         }
 

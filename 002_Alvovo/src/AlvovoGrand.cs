@@ -35,15 +35,15 @@ namespace Alvovo
         private long tempTime = 0;
 
 
-        //主窗体引用
-        AlvovoCommandEdit obj = null;
+        //所在的命令编辑窗口
+        AlvovoCommandEdit alvovoCmdEdit = null;
 
         /// <summary>
         /// XML文件
         /// </summary>
         XmlDocument xmldoc = new XmlDocument();
         //窗体派生
-        LannerioStart tempSart = null;
+        LannerioStart lannerioStart = null;
 
         //录制状态
         bool makeStatus = false;
@@ -102,30 +102,30 @@ namespace Alvovo
             commonClass.controlHandle = listBoxEx.Handle;
             commonClass.tvscroll = vScrollBarEx;
             InitTime();
-            obj = (AlvovoCommandEdit)ParentForm;
+            alvovoCmdEdit = (AlvovoCommandEdit)ParentForm;
 
             // In mode 0 the owner is LannerioStart itself. Otherwise it sits three owners up, and
             // only then does this control listen for HongHandlerEvent.
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;
             else
             {
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
-                tempSart.HongHandlerEvent += new LannerioStart.HongHandler(MyHongHandlerEvent);
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;
+                lannerioStart.HongHandlerEvent += new LannerioStart.HongHandler(MyHongHandlerEvent);
             }
                 
             //键码大于8模块的命令条数
-            if (tempSart.hid.keyboardType == 6)
+            if (lannerioStart.hid.keyboardType == 6)
             {
                 maxCount = 60;
                 maxBoxCount1 = 119;
                 maxBoxCount2 = 59;
             }
-            if (obj.opEntity.OperateType == 1)
+            if (alvovoCmdEdit.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 1)
+                if (alvovoCmdEdit.cmdEntity.cmdType == 1)
                 {
-                    txtCmdName.Text = obj.cmdEntity.cmdName;
+                    txtCmdName.Text = alvovoCmdEdit.cmdEntity.cmdName;
                     LoadContent();
                     listBoxEx.canDoubleClick = true;
                 }
@@ -145,7 +145,7 @@ namespace Alvovo
         public void MyHongHandlerEvent()
         {
             // Unsubscribes first so the handler is not left on LannerioStart after the form closes.
-            tempSart.HongHandlerEvent -= MyHongHandlerEvent;
+            lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
             AlvovoCommandEdit foExit = (AlvovoCommandEdit)TopLevelControl;
             if (foExit != null)
                 foExit.Close();
@@ -158,8 +158,8 @@ namespace Alvovo
         {
             listBoxEx.Items.Clear();
             
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
-                && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             if (oldEntity == null)
                 return;
             string key;
@@ -185,69 +185,69 @@ namespace Alvovo
         {
             if (listBoxEx.Items.Count == 0)
             {
-                if (obj.opEntity.OperateType == 0)
+                if (alvovoCmdEdit.opEntity.OperateType == 0)
                 {
-                    QQMessageBox.Show(obj, "当前没有录制命令，请录制命令！",
+                    QQMessageBox.Show(alvovoCmdEdit, "当前没有录制命令，请录制命令！",
                         "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     return true;
                 }
                 else
                 {
-                    DialogResult dr = QQMessageBox.Show(obj, "是否清除该命令！",
+                    DialogResult dr = QQMessageBox.Show(alvovoCmdEdit, "是否清除该命令！",
                     "提示", QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel);
                     if (dr == DialogResult.OK)
                     {
                         // LoadContent only runs for macros; the command of another type is looked
                         // up here, as SaveData does.
-                        if (oldEntity == null && obj.cmdEntity.cmdType != 1)
-                            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
-                                 && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+                        if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 1)
+                            oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                                 && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
                         //删除xxx.xml文件缓存数据
-                        commonClass.DeleteCmdData(oldEntity, tempSart.sendConfig, tempSart.hid.folderName);
+                        commonClass.DeleteCmdData(oldEntity, lannerioStart.sendConfig, lannerioStart.hid.folderName);
                         //删除keyconfig本地数据
-                        tempSart.liCmdWholeEntity.Remove(oldEntity);
+                        lannerioStart.liCmdWholeEntity.Remove(oldEntity);
                         //删除g键缓存
-                        if (obj.opEntity.OperateMode != 0)
-                            tempSart.hid.liGCmdWholeEntity.RemoveAll(var => var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType
-                                && var.gNumber == obj.opEntity.OperateGNumber);
+                        if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                            lannerioStart.hid.liGCmdWholeEntity.RemoveAll(var => var.mode == alvovoCmdEdit.opEntity.OperateMode && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType
+                                && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
 
                         // byte.Parse throws if cmdType is outside 0–255.
-                        byte cmdType = byte.Parse(obj.cmdEntity.cmdType.ToString());
-                        int cmdMode = obj.opEntity.OperateMode << 6;
+                        byte cmdType = byte.Parse(alvovoCmdEdit.cmdEntity.cmdType.ToString());
+                        int cmdMode = alvovoCmdEdit.opEntity.OperateMode << 6;
                         int cmdReset = 0x30;
                         // OperateMode goes into bits 6–7 and 0x30 is added to the G number. Mode 1
                         // with G number 3 gives 64 + 48 + 3 = 115 (0x73). The byte cast keeps only
                         // the low 8 bits.
-                        byte gCode = (byte)(cmdMode + cmdReset + obj.opEntity.OperateGNumber);
+                        byte gCode = (byte)(cmdMode + cmdReset + alvovoCmdEdit.opEntity.OperateGNumber);
                         byte[] buff = null;
                         //删除设备端缓存
-                        if (tempSart.hid.folderName == "FL8000S" || tempSart.hid.folderName == "FL8000" || tempSart.hid.folderName == "FL8000U" || tempSart.hid.folderName == "FL8000X")
+                        if (lannerioStart.hid.folderName == "FL8000S" || lannerioStart.hid.folderName == "FL8000" || lannerioStart.hid.folderName == "FL8000U" || lannerioStart.hid.folderName == "FL8000X")
                         {
                             // The FL8000 models use a fixed layout with a zero-based G number in
                             // byte 3, so G number 1 is sent as 0.
                             buff = new byte[] { 6, 14, 7, 0, 0, 0, 0, 0 };
-                            buff[3] = (byte)(obj.opEntity.OperateGNumber - 1);
+                            buff[3] = (byte)(alvovoCmdEdit.opEntity.OperateGNumber - 1);
                         }
                         else
                             buff = new byte[] { 6, 14, cmdType, gCode, 0, 0, 0, 0 };
-                        tempSart.hid.SetDataOut(buff);
-                        if (obj.opEntity.OperateMode == 0)
+                        lannerioStart.hid.SetDataOut(buff);
+                        if (alvovoCmdEdit.opEntity.OperateMode == 0)
                         {
-                            tempSart.cmdType.cmdType = 0;
-                            tempSart.cmdType.cmdName = "";
+                            lannerioStart.cmdType.cmdType = 0;
+                            lannerioStart.cmdType.cmdName = "";
                         }
                         else
                         {
-                            if (obj.opEntity.OperateGNumber <= 6)
+                            if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                             {
-                                AlvovoLeftChild fgParent = (AlvovoLeftChild)obj.Owner;
+                                AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                                 fgParent.cmdType.cmdType = 0;
                                 fgParent.cmdType.cmdName = "";
                             }
                         }
-                        tempSart.HongHandlerEvent -= MyHongHandlerEvent;
-                        obj.DialogResult = DialogResult.OK;
-                        obj.Close();
+                        lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
+                        alvovoCmdEdit.DialogResult = DialogResult.OK;
+                        alvovoCmdEdit.Close();
                     }
                     // Returns true whether or not the user confirms, so btnSure_Click goes no
                     // further. On OK the form has already been closed.
@@ -256,21 +256,21 @@ namespace Alvovo
             }
             if (txtCmdName.Text.Trim() == "")
             {
-                QQMessageBox.Show(obj, "请输入命令名称！",
+                QQMessageBox.Show(alvovoCmdEdit, "请输入命令名称！",
                     "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                 return true;
             }
             else
             {
-                if (obj.opEntity.OperateMode == 0)
+                if (alvovoCmdEdit.opEntity.OperateMode == 0)
                 {
-                    var tempEntity = (tempSart.liCmdWholeEntity.Find(var => var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 1));
+                    var tempEntity = (lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 1));
                     // A match is allowed when it carries the name the macro had on load, so an
                     // edited macro can keep its own name. The comparison is exact and only runs in
                     // mode 0.
                     if (tempEntity != null && tempEntity.cmdName != lastName)
                     {
-                        QQMessageBox.Show(obj, "该命令名称在命令库已存在！",
+                        QQMessageBox.Show(alvovoCmdEdit, "该命令名称在命令库已存在！",
                             "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         return true;
                     }
@@ -289,27 +289,27 @@ namespace Alvovo
             Thread.Sleep(100);
             if (IsNotCmdEmpty())
                 return;
-            if (obj.opEntity.OperateMode == 0)
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
             {
-                tempSart.cmdType.cmdType = 1;
-                tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
+                lannerioStart.cmdType.cmdType = 1;
+                lannerioStart.cmdType.cmdName = txtCmdName.Text.Trim();
             }
             else
             {
-                if (obj.opEntity.OperateType == 0)
+                if (alvovoCmdEdit.opEntity.OperateType == 0)
                 {
-                    if (obj.opEntity.OperateGNumber <= 6)
+                    if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fgParent = (AlvovoLeftChild)obj.Owner;
+                        AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                         fgParent.cmdType.cmdType = 1;
                         fgParent.cmdType.cmdName = txtCmdName.Text.Trim();
                     }
                 }
                 else
                 {
-                    if (obj.opEntity.OperateGNumber <= 6)
+                    if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fgParent = (AlvovoLeftChild)obj.Owner;
+                        AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                         fgParent.cmdType.cmdType = 1;
                         fgParent.cmdType.cmdName = txtCmdName.Text.Trim();
                     }
@@ -317,7 +317,7 @@ namespace Alvovo
             }
             // Removed before saving so the owner's event can no longer close this form while
             // SaveData runs.
-            tempSart.HongHandlerEvent -= MyHongHandlerEvent;
+            lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
             // SaveData runs off the UI thread and returns to it through Invoke to show the
             // progress image and close the form.
             new Thread(() =>
@@ -361,21 +361,21 @@ namespace Alvovo
                     picturePro.Visible = true;
                 }));
                 // For folder "FL8000" and Tag "P1" this gives configDataPath + "FL8000\P1.xml".
-                string configFilePath = tempSart.configDataPath + tempSart.hid.folderName + "\\" + tempSart.picEx.Tag.ToString() + ".xml";   //xml数据文件路径
+                string configFilePath = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.picEx.Tag.ToString() + ".xml";   //xml数据文件路径
                 HIDClass.Entity.CmdWholeEntity entity = new HIDClass.Entity.CmdWholeEntity();
 
                 if (chRecordTime.Checked)
                     CompareSendData();
 
                 entity.CmdContent = listCmd;
-                entity.mode = obj.opEntity.OperateMode;
+                entity.mode = alvovoCmdEdit.opEntity.OperateMode;
                 entity.cmdType = 1;
                 entity.cmdName = txtCmdName.Text.Trim();
-                entity.gNumber = obj.opEntity.OperateGNumber;
+                entity.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
                 //发送数据
                 if (entity.gNumber != 0)
                 {
-                    GenericHid.HIDCommonClass hid = tempSart.hid;
+                    GenericHid.HIDCommonClass hid = lannerioStart.hid;
                     if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                         hid.SendDataToDevice64(entity);
                     else
@@ -385,12 +385,12 @@ namespace Alvovo
                 // already happened and the form still closes.
                 if (File.Exists(configFilePath))
                 {
-                    if (obj.opEntity.OperateType == 0)
+                    if (alvovoCmdEdit.opEntity.OperateType == 0)
                     {
-                        commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
-                        tempSart.liCmdWholeEntity.Add(entity);
-                        if (obj.opEntity.OperateMode != 0)
-                            tempSart.hid.liGCmdWholeEntity.Add(entity);
+                        commonClass.InsertCmdData(entity, lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
+                        lannerioStart.liCmdWholeEntity.Add(entity);
+                        if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                            lannerioStart.hid.liGCmdWholeEntity.Add(entity);
                     }
                     else
                     {
@@ -398,28 +398,28 @@ namespace Alvovo
                         //1.xml文件替换数据
                         //2.Keyconfig替换旧数据
                         //3.g104替换命令数据
-                        if (oldEntity == null && obj.cmdEntity.cmdType != 1)
-                            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
-                                 && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+                        if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 1)
+                            oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                                 && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
                         // Editing without recording anything new keeps the stored content.
                         if (listCmd.Count == 0)
                         {
                             entity.CmdContent = oldEntity.CmdContent;
                         }
 
-                        commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
+                        commonClass.UpdateCmdData(oldEntity, entity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                         // Inserting at the old index before removing the old entity keeps the
                         // macro's position in the list.
-                        int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                        tempSart.liCmdWholeEntity.Insert(index, entity);
-                        tempSart.liCmdWholeEntity.Remove(oldEntity);
-                        if (obj.opEntity.OperateMode != 0)
+                        int index = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                        lannerioStart.liCmdWholeEntity.Insert(index, entity);
+                        lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                        if (alvovoCmdEdit.opEntity.OperateMode != 0)
                         {
                             // The G-key list is matched on mode and G number. Inserting at index
                             // and removing index + 1 replaces that entry in place.
-                            index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                            tempSart.hid.liGCmdWholeEntity.Insert(index, entity);
-                            tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                            index = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                            lannerioStart.hid.liGCmdWholeEntity.Insert(index, entity);
+                            lannerioStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                         }
                     }
                 }
@@ -428,8 +428,8 @@ namespace Alvovo
                 this.Invoke(new MethodInvoker(() =>
                 {
                     picturePro.Visible = false;
-                    obj.DialogResult = DialogResult.OK;
-                    obj.Close();
+                    alvovoCmdEdit.DialogResult = DialogResult.OK;
+                    alvovoCmdEdit.Close();
                 }));
             }
             catch (Exception ex)
@@ -438,14 +438,14 @@ namespace Alvovo
                     this.Invoke(new MethodInvoker(() =>
                     {
                         picturePro.Visible = false;
-                        QQMessageBox.Show(obj, "保存失败：" + ex.Message, "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
+                        QQMessageBox.Show(alvovoCmdEdit, "保存失败：" + ex.Message, "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                     }));
             }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            tempSart.HongHandlerEvent -= MyHongHandlerEvent;
+            lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(0);
             AlvovoCommandEdit fgClone = (AlvovoCommandEdit)TopLevelControl;
@@ -486,8 +486,8 @@ namespace Alvovo
 
             // Removing first keeps a single hook installed, even if one was left from an earlier
             // recording.
-            tempSart.hid.UnInsertHook();
-            tempSart.hid.InsertHook(KeyboardHookProc);
+            lannerioStart.hid.UnInsertHook();
+            lannerioStart.hid.InsertHook(KeyboardHookProc);
         }
 
         private int KeyboardHookProc(int nCode, int wParam, IntPtr lParam)
@@ -582,11 +582,11 @@ namespace Alvovo
             cmdEntity.ID = 6;
             cmdEntity.CmdID = 4;
             cmdEntity.CmdDetail = 1;
-            cmdEntity.Mode = obj.opEntity.OperateMode;
+            cmdEntity.Mode = alvovoCmdEdit.opEntity.OperateMode;
             cmdEntity.CmdName = txtCmdName.Text.Trim();
-            cmdEntity.OperteType = obj.opEntity.OperateType;
+            cmdEntity.OperteType = alvovoCmdEdit.opEntity.OperateType;
             cmdEntity.StatusFlag = statusAction;
-            cmdEntity.Gnumber = obj.opEntity.OperateGNumber;
+            cmdEntity.Gnumber = alvovoCmdEdit.opEntity.OperateGNumber;
             cmdEntity.KeyValue = keyCode;
             label1.Text = statusAction.ToString();
             cmdEntity.EventStatus = isKeyPress ? 1 : 0;
@@ -653,7 +653,7 @@ namespace Alvovo
             if (makeStatus && keyCode == -1)
             {
                 makeStatus = false;
-                tempSart.hid.UnInsertHook();
+                lannerioStart.hid.UnInsertHook();
             }
             if (!makeStatus || keyCode == -1)
                 return;
@@ -675,7 +675,7 @@ namespace Alvovo
             keyCode = -1;
             isKeyPress = true;
             eventNum = 0;
-            tempSart.hid.UnInsertHook();
+            lannerioStart.hid.UnInsertHook();
         }
 
         private void btnClear_Click(object sender, EventArgs e)

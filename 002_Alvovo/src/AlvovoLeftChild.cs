@@ -38,7 +38,7 @@ namespace Alvovo
         //初始化G1G2G3
         List<CmdWholeEntity> _liGCmdWholeEntity = null;
 
-        LannerioStart tempSart = null;
+        LannerioStart lannerioStart = null;
 
         void AlvovoLeft_Load(object sender, EventArgs e)
         {
@@ -47,12 +47,12 @@ namespace Alvovo
             this.Location = this.Owner.Location;
             // The owner's owner must be an LannerioStart, or this cast throws and the panel never
             // loads.
-            tempSart = (LannerioStart)this.Owner.Owner;
+            lannerioStart = (LannerioStart)this.Owner.Owner;
             //初始化G键
-            _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
+            _liGCmdWholeEntity = lannerioStart.hid.liGCmdWholeEntity;
 
             //设置位置
-            if (tempSart.hid.folderName == "FL8000S" || tempSart.hid.folderName == "FL8000" || tempSart.hid.folderName == "FL8000U")
+            if (lannerioStart.hid.folderName == "FL8000S" || lannerioStart.hid.folderName == "FL8000" || lannerioStart.hid.folderName == "FL8000U")
             {
                 // The four-key models spread G1 to G4 wider and hide G5 and G6. FL8000X uses the
                 // designer spacing and shows all six keys.
@@ -64,7 +64,7 @@ namespace Alvovo
                 plGFive.Visible = false;
                 plGSix.Visible = false;
             }
-            else if (tempSart.hid.folderName == "FL8000X")
+            else if (lannerioStart.hid.folderName == "FL8000X")
             {
                 this.plGOne.Location = new System.Drawing.Point(21, 25);
                 this.plGTwo.Location = new System.Drawing.Point(21,62);
@@ -81,7 +81,7 @@ namespace Alvovo
         void LoadLauguage()
         {
             //当前语言+1=语言数组编号
-            List<string> liTemp = tempSart.liLanArr[(int)Program.CurrLangType + 1];
+            List<string> liTemp = lannerioStart.liLanArr[(int)Program.CurrLangType + 1];
             if (liTemp != null && liTemp.Count > 0)
             {
                 //根据字符串数组构造窗体
@@ -154,11 +154,11 @@ namespace Alvovo
                             content.CmdName = "G" + gEntiy.gNumber + "命令";
                         }
                         SetCmdValue(gEntiy);
-                        string configName = tempSart.picEx.Tag.ToString();
+                        string configName = lannerioStart.picEx.Tag.ToString();
                         if (entiy != null)
                         {
                             //用设备中的命令替换原有命令
-                            commonClass.UpdateCmdData(entiy, gEntiy, configName, tempSart.hid.folderName);
+                            commonClass.UpdateCmdData(entiy, gEntiy, configName, lannerioStart.hid.folderName);
                             // The device entry takes the saved entry's place in the list rather
                             // than being appended, so the list order is unchanged.
                             int index = liCmdWholeEntity.FindIndex(var => var == entiy);
@@ -168,13 +168,13 @@ namespace Alvovo
                         else
                         {
                             //配置文件存在时才插入
-                            string configFile = tempSart.configDataPath + tempSart.hid.folderName + "\\" + configName + ".xml";
+                            string configFile = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + configName + ".xml";
                             // A new entry is written only if the profile's file already exists, so
                             // no file is created here.
                             if (File.Exists(configFile))
                             {
-                                commonClass.InsertCmdData(gEntiy, configName + ".xml", tempSart.hid.folderName);
-                                tempSart.liCmdWholeEntity.Add(gEntiy);
+                                commonClass.InsertCmdData(gEntiy, configName + ".xml", lannerioStart.hid.folderName);
+                                lannerioStart.liCmdWholeEntity.Add(gEntiy);
                             }
                         }
                     }
@@ -251,7 +251,7 @@ namespace Alvovo
         //改变背景图片
         public void ChangeBackImage()
         {
-            if (tempSart.hid.folderName == "FL8000S" || tempSart.hid.folderName == "FL8000" || tempSart.hid.folderName == "FL8000U")
+            if (lannerioStart.hid.folderName == "FL8000S" || lannerioStart.hid.folderName == "FL8000" || lannerioStart.hid.folderName == "FL8000U")
             {
                 this.plGOne.Location = new System.Drawing.Point(21, 45);
                 this.plGTwo.Location = new System.Drawing.Point(21, 92);
@@ -261,7 +261,7 @@ namespace Alvovo
                 plGFive.Visible = false;
                 plGSix.Visible = false;
             }
-            else if (tempSart.hid.folderName == "FL8000X")
+            else if (lannerioStart.hid.folderName == "FL8000X")
             {
                 this.plGOne.Location = new System.Drawing.Point(21, 25);
                 this.plGTwo.Location = new System.Drawing.Point(21,62);
@@ -334,7 +334,7 @@ namespace Alvovo
                 if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
                 {
                     //插入配置文件
-                    commonClass.InsertCmdData(tempEntity, tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
+                    commonClass.InsertCmdData(tempEntity, lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
                     //插入集合
                     liCmdWholeEntity.Add(tempEntity);
                     _liGCmdWholeEntity.Add(tempEntity);
@@ -344,7 +344,7 @@ namespace Alvovo
                 {
                     CmdWholeEntity oldEntity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim() && var.mode == this.mode  && var.gNumber == gNumber && var.cmdType == int.Parse(btnGCommon.Tag.ToString()));
                     //更新
-                    commonClass.UpdateCmdData(oldEntity, tempEntity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
+                    commonClass.UpdateCmdData(oldEntity, tempEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     //替换集合信息
                     int index = liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     // Inserting before the old entry and then removing it keeps the new one in the
@@ -360,10 +360,10 @@ namespace Alvovo
                 btnGCommon.Text = btnCmd.Text;
                 btnGCommon.Tag = btnCmd.Tag;
                 //如果设备是 小键盘
-                if (tempSart.hid.folderName == "FL8000S" || tempSart.hid.folderName == "FL8000" || tempSart.hid.folderName == "FL8000U" || tempSart.hid.folderName == "FL8000X")
-                    tempSart.hid.SendDataToDevice64(tempEntity);
+                if (lannerioStart.hid.folderName == "FL8000S" || lannerioStart.hid.folderName == "FL8000" || lannerioStart.hid.folderName == "FL8000U" || lannerioStart.hid.folderName == "FL8000X")
+                    lannerioStart.hid.SendDataToDevice64(tempEntity);
                 else//设备是全键盘
-                    tempSart.hid.SendDataToDevice(tempEntity);
+                    lannerioStart.hid.SendDataToDevice(tempEntity);
       
             }
         }
@@ -389,11 +389,11 @@ namespace Alvovo
         //判断当前配置文件下绑定的应用程序是否被锁定
         private bool IsAppLock()
         {
-            string fileName = tempSart.picEx.Tag.ToString();
+            string fileName = lannerioStart.picEx.Tag.ToString();
             // The "dataBase" profile is never locked.
             if (fileName != "dataBase")
             {
-                ConfigAppEntity entity = tempSart.liCongfigApp.Find(var => var.ConfigFileName == fileName);
+                ConfigAppEntity entity = lannerioStart.liCongfigApp.Find(var => var.ConfigFileName == fileName);
                 if (entity != null)
                 {
                     if (entity.IsLock)
@@ -487,19 +487,19 @@ namespace Alvovo
                 if (ControlExs.QQMessageBox.Show(this, "是否删除该命令！", "提示", ControlExs.QQMessageBoxIcon.Question, ControlExs.QQMessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     CmdWholeEntity entity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim() && var.mode == this.mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
-                    commonClass.DeleteCmdData(entity, tempSart.sendConfig, tempSart.hid.folderName);
+                    commonClass.DeleteCmdData(entity, lannerioStart.sendConfig, lannerioStart.hid.folderName);
                     liCmdWholeEntity.Remove(entity);
                     // Every device entry for this mode, type and key is removed, not only the
                     // first.
                     _liGCmdWholeEntity.RemoveAll(var => var.mode == this.mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
                     byte[] data;
                     //FL800X系列 小键盘
-                    if (tempSart.hid.folderName == "FL8000S" || tempSart.hid.folderName == "FL8000" || tempSart.hid.folderName == "FL8000U" || tempSart.hid.folderName == "FL8000X")
+                    if (lannerioStart.hid.folderName == "FL8000S" || lannerioStart.hid.folderName == "FL8000" || lannerioStart.hid.folderName == "FL8000U" || lannerioStart.hid.folderName == "FL8000X")
                     {
                         data = new byte[] { 0x06, 0x0E, 0x07, 0, 0, 0, 0, 0 };
                         // Keys are numbered from 0 on the device, so G1 is sent as 0 and G6 as 5.
                         data[3] = (byte)(gNumber - 1);
-                        tempSart.hid.SetDataOut(data); 
+                        lannerioStart.hid.SetDataOut(data); 
                     }
                     //全键盘
                     else
@@ -513,7 +513,7 @@ namespace Alvovo
                         int offMax = 0x30;
                         byte len = (byte)(offset + offMax + gNumber);
                         data = new byte[] { 0x06, 0x0D, operateType, len, 0, 0, 0, 0 };
-                        tempSart.hid.SetDataOut(data); 
+                        lannerioStart.hid.SetDataOut(data); 
                     }
                     btnGCommon.Text = "";
                     btnGCommon.Tag = null;

@@ -14,8 +14,8 @@ namespace Alvovo.AlvovoChild
     /// </summary>
     public partial class AlvovoHotKey : UserControl
     {
-        AlvovoCommandEdit obj = null;//其所在的父窗口（指令编辑窗口）
-        LannerioStart tempSart = null;//上一个对象
+        AlvovoCommandEdit alvovoCmdEdit = null;//其所在的父窗口（指令编辑窗口）
+        LannerioStart lannerioStart = null;//上一个对象
         CommonClass commonClass = new CommonClass();//公共类
         XmlDocument xmldoc = new XmlDocument();
         private HIDClass.Entity.CmdWholeEntity oldEntity = null;//原来的实体对象
@@ -52,17 +52,17 @@ namespace Alvovo.AlvovoChild
         private void AlvovoHotKey_Load(object sender, EventArgs e)
         {
             this.ForeColor = System.Drawing.Color.FromArgb(118, 120, 123);
-            obj = (AlvovoCommandEdit)this.ParentForm;
+            alvovoCmdEdit = (AlvovoCommandEdit)this.ParentForm;
             // In mode 0 the edit window is owned by the start window directly. Otherwise the start
             // window is three owners up.
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;
 
-            if (obj.opEntity.OperateType == 1)//表示修改状态
+            if (alvovoCmdEdit.opEntity.OperateType == 1)//表示修改状态
             {
-                if ((int)obj.cmdEntity.cmdType == 6)
+                if ((int)alvovoCmdEdit.cmdEntity.cmdType == 6)
                 {
                     LoadContent();
                 }
@@ -74,18 +74,18 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            this.oldEntity = this.tempSart.liCmdWholeEntity.Find(var => var.cmdName == this.obj.cmdEntity.cmdName && var.mode == this.obj.opEntity.OperateMode && (int)var.cmdType == (int)this.obj.cmdEntity.cmdType && (int)var.gNumber == (int)this.obj.opEntity.OperateGNumber);
+            this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && (int)var.cmdType == (int)this.alvovoCmdEdit.cmdEntity.cmdType && (int)var.gNumber == (int)this.alvovoCmdEdit.opEntity.OperateGNumber);
             // These three commands are stored under fixed names that do not appear in their button
             // text. They must match the names returned for tags 4, 5 and 13 in GetCmdName.
-            if (obj.cmdEntity.cmdName == "IE下个标签")
+            if (alvovoCmdEdit.cmdEntity.cmdName == "IE下个标签")
             {
                 this.rdNext.Checked = true;
             }
-            else if (obj.cmdEntity.cmdName == "IE上个标签")
+            else if (alvovoCmdEdit.cmdEntity.cmdName == "IE上个标签")
             {
                 this.rdPre.Checked = true;
             }
-            else if (obj.cmdEntity.cmdName == "默认比例")
+            else if (alvovoCmdEdit.cmdEntity.cmdName == "默认比例")
             {
                 this.rdChange.Checked = true;
             }
@@ -95,7 +95,7 @@ namespace Alvovo.AlvovoChild
                 {
                     // Other stored names are the button text before '(', so a Contains match finds
                     // the button. The first match in Controls order wins.
-                    if (c is QQRadioButton && c.Text.Contains(obj.cmdEntity.cmdName))
+                    if (c is QQRadioButton && c.Text.Contains(alvovoCmdEdit.cmdEntity.cmdName))
                     {
                         ((QQRadioButton)c).Checked = true;
                         break;
@@ -114,24 +114,24 @@ namespace Alvovo.AlvovoChild
         {
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(1);//播放声音
             QQRadioButton rdBtn = GetSelectControl();
-            if (obj.opEntity.OperateMode == 0)//表示正常指令
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)//表示正常指令
             {
                 if (rdBtn != null)
                 {
-                    tempSart.cmdType.cmdType = 6;
-                    tempSart.cmdType.cmdName = GetCmdName(rdBtn);
+                    lannerioStart.cmdType.cmdType = 6;
+                    lannerioStart.cmdType.cmdName = GetCmdName(rdBtn);
                 }
             }
-            else if (obj.opEntity.OperateGNumber <= 6)
+            else if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
             {
 
-                AlvovoLeftChild child1 = (AlvovoLeftChild)obj.Owner;
+                AlvovoLeftChild child1 = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                 child1.cmdType.cmdType = 6;
                 child1.cmdType.cmdName = GetCmdName(rdBtn);
             }
             SaveData();
-            obj.DialogResult = DialogResult.OK;
-            obj.Close();
+            alvovoCmdEdit.DialogResult = DialogResult.OK;
+            alvovoCmdEdit.Close();
         }
         #endregion
 
@@ -143,21 +143,21 @@ namespace Alvovo.AlvovoChild
         private void SaveData()
         {
 
-            string xmlPath = tempSart.configDataPath + tempSart.hid.folderName + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+            string xmlPath = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.picEx.Tag.ToString() + ".xml";
             //获取实体
             HIDClass.Entity.CmdWholeEntity wholeEntity = new HIDClass.Entity.CmdWholeEntity();
             List<HIDClass.Entity.CmdContentEntity> wholecontent = new List<HIDClass.Entity.CmdContentEntity>();
-            wholeEntity.mode = obj.opEntity.OperateMode;
+            wholeEntity.mode = alvovoCmdEdit.opEntity.OperateMode;
             wholeEntity.cmdType = 6;
             wholeEntity.cmdName = GetCmdName(GetSelectControl());
-            wholeEntity.gNumber = obj.opEntity.OperateGNumber;
+            wholeEntity.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
             wholecontent.Add(GetCmdEntity());
             wholeEntity.CmdContent = wholecontent;
             // A G number of 0 marks a normal command, which is only saved and never sent to the
             // device.
             if (wholeEntity.gNumber != 0) //设置为G命令
             {
-                GenericHid.HIDCommonClass hid = tempSart.hid;
+                GenericHid.HIDCommonClass hid = lannerioStart.hid;
                 byte[] cmd = null;
                 if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                 {
@@ -177,33 +177,33 @@ namespace Alvovo.AlvovoChild
             // device, but neither the file nor the in-memory lists change.
             if (System.IO.File.Exists(xmlPath))
             {
-                if (obj.opEntity.OperateType == 0)//添加
+                if (alvovoCmdEdit.opEntity.OperateType == 0)//添加
                 {
-                    commonClass.InsertCmdData(wholeEntity, tempSart.picEx.Tag.ToString()+".xml", tempSart.hid.folderName);
-                    tempSart.liCmdWholeEntity.Add(wholeEntity);
+                    commonClass.InsertCmdData(wholeEntity, lannerioStart.picEx.Tag.ToString()+".xml", lannerioStart.hid.folderName);
+                    lannerioStart.liCmdWholeEntity.Add(wholeEntity);
 
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(wholeEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                        lannerioStart.hid.liGCmdWholeEntity.Add(wholeEntity);
                 }
                 else//更新数据
                 {
                     // LoadContent only runs for type 6 commands. When another command type is
                     // being replaced, the old entity is looked up here.
-                    if (this.oldEntity == null && obj.cmdEntity.cmdType != 6)//利用字符串在list中查是否存在
-                       this.oldEntity = this.tempSart.liCmdWholeEntity.Find(var => var.cmdName == this.obj.cmdEntity.cmdName && var.mode == this.obj.opEntity.OperateMode && (int)var.cmdType == (int)this.obj.cmdEntity.cmdType && (int)var.gNumber == (int)this.obj.opEntity.OperateGNumber);
-                    commonClass.UpdateCmdData(oldEntity, wholeEntity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
+                    if (this.oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 6)//利用字符串在list中查是否存在
+                       this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && (int)var.cmdType == (int)this.alvovoCmdEdit.cmdEntity.cmdType && (int)var.gNumber == (int)this.alvovoCmdEdit.opEntity.OperateGNumber);
+                    commonClass.UpdateCmdData(oldEntity, wholeEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     // Inserting at the old index before removing the old entity keeps the command
                     // at the same position in the list.
-                    int index = this.tempSart.liCmdWholeEntity.FindIndex(var => var == this.oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, wholeEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
+                    int index = this.lannerioStart.liCmdWholeEntity.FindIndex(var => var == this.oldEntity);
+                    lannerioStart.liCmdWholeEntity.Insert(index, wholeEntity);
+                    lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
                         // G entries are matched by mode and G number. After the insert the old
                         // entry has moved to index + 1, which is why that index is removed.
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, wholeEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        index = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(index, wholeEntity);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                     
                 }
@@ -219,11 +219,11 @@ namespace Alvovo.AlvovoChild
             cmdEntity.ID = 6;
             cmdEntity.CmdID = 4;
             cmdEntity.CmdDetail = 6;
-            cmdEntity.Mode = obj.opEntity.OperateMode;
+            cmdEntity.Mode = alvovoCmdEdit.opEntity.OperateMode;
             cmdEntity.CmdName = GetCmdName(GetSelectControl());
-            cmdEntity.OperteType = obj.opEntity.OperateType;
+            cmdEntity.OperteType = alvovoCmdEdit.opEntity.OperateType;
             cmdEntity.StatusFlag = 2;
-            cmdEntity.Gnumber = obj.opEntity.OperateGNumber;
+            cmdEntity.Gnumber = alvovoCmdEdit.opEntity.OperateGNumber;
             // The Tag becomes the key value placed in the fifth byte of the device command.
             cmdEntity.KeyValue = int.Parse(GetSelectControl().Tag.ToString());
             cmdEntity.Content = GetCmdName(GetSelectControl());

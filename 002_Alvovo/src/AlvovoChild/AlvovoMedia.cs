@@ -11,8 +11,8 @@ namespace Alvovo.AlvovoChild
     public partial class AlvovoMedia : UserControl
     {
        
-        AlvovoCommandEdit obj = null;
-        LannerioStart tempSart = null;
+        AlvovoCommandEdit alvovoCmdEdit = null;
+        LannerioStart lannerioStart = null;
         CommonClass commonClass = new CommonClass();
         XmlDocument xmldoc = new XmlDocument();
         //保存编辑时的旧实体
@@ -55,18 +55,18 @@ namespace Alvovo.AlvovoChild
         { 
               this.ForeColor = System.Drawing.Color.FromArgb(118, 120, 123);
               // This control must be hosted in a AlvovoCommandEdit form, or the cast throws.
-              obj = (AlvovoCommandEdit)this.ParentForm;
+              alvovoCmdEdit = (AlvovoCommandEdit)this.ParentForm;
               // For mode 0 the edit form is owned by LannerioStart directly. For other modes
               // LannerioStart is three owner levels up.
-              if (obj.opEntity.OperateMode == 0)
-                  tempSart = (LannerioStart)obj.Owner;
+              if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                  lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;
               else
-                  tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                  lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;
               // Only an edit (OperateType 1) of a command already of type 4, which is this panel's
               // type, preselects a radio button.
-              if (obj.opEntity.OperateType == 1)
+              if (alvovoCmdEdit.opEntity.OperateType == 1)
               {
-                  if (obj.cmdEntity.cmdType == 4)
+                  if (alvovoCmdEdit.cmdEntity.cmdType == 4)
                   {
                       LoadContent();
                   }
@@ -80,12 +80,12 @@ namespace Alvovo.AlvovoChild
         {
             // Sets oldEntity to the stored command with the same name, mode, type and group
             // number, or null if there is none.
-            oldEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName && @var.mode == obj.opEntity.OperateMode && @var.cmdType == obj.cmdEntity.cmdType && @var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find(@var => @var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && @var.mode == alvovoCmdEdit.opEntity.OperateMode && @var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && @var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             foreach (Control c in panel.Controls)
             {
                 // The saved cmdName is matched against the radio button's Text, so renaming a
                 // button breaks reloading.
-                if (c is ControlExs.QQRadioButton && c.Text == obj.cmdEntity.cmdName)
+                if (c is ControlExs.QQRadioButton && c.Text == alvovoCmdEdit.cmdEntity.cmdName)
                 {
                     ((ControlExs.QQRadioButton)c).Checked = true;
                     break;
@@ -102,19 +102,19 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(1);
             ControlExs.QQRadioButton box = GetSelectControl();
-            if (obj.opEntity.OperateMode == 0)//组合健
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)//组合健
             {
                 if (box != null)
                 {
-                    tempSart.cmdType.cmdType = 4;
-                    tempSart.cmdType.cmdName = box.Text.Trim();
+                    lannerioStart.cmdType.cmdType = 4;
+                    lannerioStart.cmdType.cmdName = box.Text.Trim();
                 }
             }
             else//子组合健
             {
-                if (obj.opEntity.OperateGNumber <= 6)
+                if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)obj.Owner;
+                    AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                     alvovoLeftChild.cmdType.cmdType = 4;
                     alvovoLeftChild.cmdType.cmdName = box.Text.Trim();
                 }   
@@ -123,8 +123,8 @@ namespace Alvovo.AlvovoChild
             // SaveData reads the selection and opEntity, so it runs before the form is closed
             // (under Mono setting DialogResult closes it).
             SaveData();
-            obj.DialogResult = DialogResult.OK;
-            obj.Close();
+            alvovoCmdEdit.DialogResult = DialogResult.OK;
+            alvovoCmdEdit.Close();
         }
 
         /// <summary>
@@ -134,13 +134,13 @@ namespace Alvovo.AlvovoChild
         {
             // The file is named from the folder and picture tag. For example, folder "FL8000" and
             // tag "2" give "...FL8000\2.xml".
-            string path = tempSart.configDataPath + tempSart.hid.folderName + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+            string path = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.picEx.Tag.ToString() + ".xml";
             CmdWholeEntity newEntity = new CmdWholeEntity();
             List<CmdContentEntity> liContenEntity = new List<CmdContentEntity>();
-            newEntity.mode = obj.opEntity.OperateMode;
+            newEntity.mode = alvovoCmdEdit.opEntity.OperateMode;
             newEntity.cmdType = 4;
             newEntity.cmdName = GetSelectControl().Text;
-            newEntity.gNumber = obj.opEntity.OperateGNumber;
+            newEntity.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
             liContenEntity.Add(GetCmdEntity());
             newEntity.CmdContent = liContenEntity;
             //报告ID为6的命令字符串
@@ -148,7 +148,7 @@ namespace Alvovo.AlvovoChild
             {
                 // A report is sent only for a nonzero group number. Group 0 is only written to the
                 // file.
-                HIDCommonClass currentHid = tempSart.hid;
+                HIDCommonClass currentHid = lannerioStart.hid;
                 byte[] dataOut = new byte[8];
                 dataOut[0] = 0x06;
                 if (currentHid.folderName == "FL8000S" || currentHid.folderName == "FL8000" || currentHid.folderName == "FL8000U" || currentHid.folderName == "FL8000X")
@@ -182,36 +182,36 @@ namespace Alvovo.AlvovoChild
             // lists change only when it exists.
             if (File.Exists(path))
             {
-                if (obj.opEntity.OperateType == 0) /// 新建命令字符串
+                if (alvovoCmdEdit.opEntity.OperateType == 0) /// 新建命令字符串
                 {
-                    commonClass.InsertCmdData(newEntity, tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
-                    tempSart.liCmdWholeEntity.Add(newEntity);
-                    if (obj.opEntity.OperateMode != 0) tempSart.hid.liGCmdWholeEntity.Add(newEntity);
+                    commonClass.InsertCmdData(newEntity, lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
+                    lannerioStart.liCmdWholeEntity.Add(newEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0) lannerioStart.hid.liGCmdWholeEntity.Add(newEntity);
                 }
                 else //编辑命令字符串
                 {
 
                     //新建组合键 这个时候oldEntity为null
-                    if (oldEntity == null && obj.cmdEntity.cmdType != 4)
+                    if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 4)
                     {
                         // If the command used to be another type, LoadContent never set oldEntity,
                         // so it is looked up here.
-                        oldEntity = this.tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+                        oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
                     }
-                    commonClass.UpdateCmdData(oldEntity, newEntity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
+                    commonClass.UpdateCmdData(oldEntity, newEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     // Finds the exact instance by reference. The new entity is inserted in its
                     // slot and the old one removed, which keeps the list order.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => (object)var == (object)oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, newEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
+                    int index = lannerioStart.liCmdWholeEntity.FindIndex(var => (object)var == (object)oldEntity);
+                    lannerioStart.liCmdWholeEntity.Insert(index, newEntity);
+                    lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
                         
                         // The HID list is matched by mode and group only. Insert pushes the old
                         // entry to index + 1, and RemoveAt drops it.
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, newEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index+1);
+                        index = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(index, newEntity);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(index+1);
                     }
                 }
             }
@@ -226,11 +226,11 @@ namespace Alvovo.AlvovoChild
                 ID = 6,
                 CmdID = 4,
                 CmdDetail = 4,
-                Mode = obj.opEntity.OperateMode,
+                Mode = alvovoCmdEdit.opEntity.OperateMode,
                 CmdName = GetSelectControl().Text,
-                OperteType = obj.opEntity.OperateType,
+                OperteType = alvovoCmdEdit.opEntity.OperateType,
                 StatusFlag = 2,
-                Gnumber = obj.opEntity.OperateGNumber,
+                Gnumber = alvovoCmdEdit.opEntity.OperateGNumber,
                 KeyValue = int.Parse(GetSelectControl().Tag.ToString()),
                 Content = GetSelectControl().Text,
                 EventStatus = 0,

@@ -33,8 +33,8 @@ namespace Alvovo.AlvovoChild
                 return cp;
             }
         }
-        AlvovoCommandEdit obj = null;
-        LannerioStart tempSart = null;
+        AlvovoCommandEdit alvovoCmdEdit = null;
+        LannerioStart lannerioStart = null;
         CommonClass commonClass = new CommonClass();
         XmlDocument xmldoc = new XmlDocument();
         CmdWholeEntity oldEntity = null;
@@ -42,17 +42,17 @@ namespace Alvovo.AlvovoChild
         private void AlvovoMouse_Load(object sender, EventArgs e)
         {
             ForeColor = Color.FromArgb(118, 120, 123);
-            obj = (AlvovoCommandEdit)ParentForm;
+            alvovoCmdEdit = (AlvovoCommandEdit)ParentForm;
             // Which form owns the editor depends on the mode, so the owner chain differs between
             // settings and the table view.
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;//设置
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;//设置
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;//表格控件(查找主窗口)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;//表格控件(查找主窗口)
             //判断是修改还是新建
-            if (obj.opEntity.OperateType == 1)//列表
+            if (alvovoCmdEdit.opEntity.OperateType == 1)//列表
             {
-                if (obj.cmdEntity.cmdType == 3)
+                if (alvovoCmdEdit.cmdEntity.cmdType == 3)
                 {
                     LoadContent();
                 }
@@ -63,18 +63,18 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var =>
-                         var.cmdName == obj.cmdEntity.cmdName
-                         && var.mode == obj.opEntity.OperateMode
-                         && var.cmdType == obj.cmdEntity.cmdType
-                         && var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find(var =>
+                         var.cmdName == alvovoCmdEdit.cmdEntity.cmdName
+                         && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                         && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType
+                         && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             foreach (Control item2 in Controls)
             {
                 if (item2 is ControlExs.QQRadioButton)
                 {
                     // A saved binding is matched by its button text, so changing a button's Text
                     // stops older saved bindings from being reselected.
-                    if (item2.Text == obj.cmdEntity.cmdName)
+                    if (item2.Text == alvovoCmdEdit.cmdEntity.cmdName)
                     {
                         ((ControlExs.QQRadioButton)item2).Checked = true;
                         break;
@@ -92,19 +92,19 @@ namespace Alvovo.AlvovoChild
 
 
             //为特定功能赋值
-            if (obj.opEntity.OperateMode == 0)
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
             {
                 if (control != null)
                 {
-                    tempSart.cmdType.cmdType = 3;//鼠标功能类
-                    tempSart.cmdType.cmdName = control.Text.Trim();//鼠标细分功能
+                    lannerioStart.cmdType.cmdType = 3;//鼠标功能类
+                    lannerioStart.cmdType.cmdName = control.Text.Trim();//鼠标细分功能
                 }
             }
             else
             {
-                if (obj.opEntity.OperateGNumber <= 6)
+                if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild temp = (AlvovoLeftChild)obj.Owner;
+                    AlvovoLeftChild temp = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                     temp.cmdType.cmdType = 3;//鼠标功能类
                     temp.cmdType.cmdName = control.Text.Trim();//鼠标细分功能
                 }
@@ -113,8 +113,8 @@ namespace Alvovo.AlvovoChild
             // Saved before DialogResult is set: under Mono setting it on the modal editor closes
             // it at once and disposes this page with its buttons.
             SaveData();
-            obj.DialogResult = DialogResult.OK;
-            obj.Close();
+            alvovoCmdEdit.DialogResult = DialogResult.OK;
+            alvovoCmdEdit.Close();
         }
         /// <summary>
         /// 保存数据
@@ -122,19 +122,19 @@ namespace Alvovo.AlvovoChild
         private void SaveData()
         {
             //1»组合数据
-            string path = tempSart.configDataPath + tempSart.hid.folderName + @"\" + tempSart.picEx.Tag.ToString() + ".xml";
+            string path = lannerioStart.configDataPath + lannerioStart.hid.folderName + @"\" + lannerioStart.picEx.Tag.ToString() + ".xml";
             CmdWholeEntity wholeEntity = new CmdWholeEntity();
             List<CmdContentEntity> cmdContentEntityList = new List<CmdContentEntity>();
-            wholeEntity.mode = obj.opEntity.OperateMode;
+            wholeEntity.mode = alvovoCmdEdit.opEntity.OperateMode;
             wholeEntity.cmdType = 3;
             wholeEntity.cmdName = GetSelectControl().Text;
-            wholeEntity.gNumber = obj.opEntity.OperateGNumber;
+            wholeEntity.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
             cmdContentEntityList.Add(GetCmdEntity());
             wholeEntity.CmdContent = cmdContentEntityList;
             //2»写入临时数据
             if (wholeEntity.gNumber != 0)
             {
-                HIDCommonClass commonClass = tempSart.hid;
+                HIDCommonClass commonClass = lannerioStart.hid;
                 byte[] buffer = new byte[8];
                 buffer[0] = 6;
                 if (commonClass.folderName == "FL8000S" || commonClass.folderName == "FL8000" || commonClass.folderName == "FL8000U" || commonClass.folderName == "FL8000X")
@@ -167,40 +167,40 @@ namespace Alvovo.AlvovoChild
             {
                 // The in-memory lists change only when the config file exists, so they stay in
                 // step with the file.
-                if (obj.opEntity.OperateType == 0)//新建也增加一条命令
+                if (alvovoCmdEdit.opEntity.OperateType == 0)//新建也增加一条命令
                 {
 
-                    commonClass.InsertCmdData(wholeEntity, tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
-                    tempSart.liCmdWholeEntity.Add(wholeEntity);
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(wholeEntity);
+                    commonClass.InsertCmdData(wholeEntity, lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
+                    lannerioStart.liCmdWholeEntity.Add(wholeEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                        lannerioStart.hid.liGCmdWholeEntity.Add(wholeEntity);
                 }
                 else//编辑功能
                 {
                     // LoadContent only looks up the old entry for cmdType 3, so an edit that
                     // changes another type to a mouse action looks it up here.
-                    if (oldEntity == null && obj.cmdEntity.cmdType != 3)
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var =>
-                          var.cmdName == obj.cmdEntity.cmdName
-                          && var.mode == obj.opEntity.OperateMode
-                          && var.cmdType == obj.cmdEntity.cmdType
-                          && var.gNumber == obj.opEntity.OperateGNumber);
-                    commonClass.UpdateCmdData(oldEntity, wholeEntity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
+                    if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 3)
+                        oldEntity = lannerioStart.liCmdWholeEntity.Find(var =>
+                          var.cmdName == alvovoCmdEdit.cmdEntity.cmdName
+                          && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                          && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType
+                          && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
+                    commonClass.UpdateCmdData(oldEntity, wholeEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     //更新列表
-                    int indexMom = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    int indexMom = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     // Insert before removing so the new entry takes the old one's place. The old
                     // entry shifts to indexMom + 1 and Remove then drops it by reference.
-                    tempSart.liCmdWholeEntity.Insert(indexMom, wholeEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
+                    lannerioStart.liCmdWholeEntity.Insert(indexMom, wholeEntity);
+                    lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
-                        indexMom = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
+                        indexMom = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
                                                                               && var.gNumber == oldEntity.gNumber);
                         // The old entry shifts to indexMom + 1 here, which is why RemoveAt uses
                         // that index. Unlike the list above, this one is matched by mode and
                         // gNumber, not by reference.
-                        tempSart.hid.liGCmdWholeEntity.Insert(indexMom, wholeEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(indexMom + 1);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(indexMom, wholeEntity);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(indexMom + 1);
                     }
                 }
             }
@@ -217,11 +217,11 @@ namespace Alvovo.AlvovoChild
                 ID = 6,
                 CmdID = 4,
                 CmdDetail = 3,
-                Mode = obj.opEntity.OperateMode,
+                Mode = alvovoCmdEdit.opEntity.OperateMode,
                 CmdName = GetSelectControl().Text,
-                OperteType = obj.opEntity.OperateType,
+                OperteType = alvovoCmdEdit.opEntity.OperateType,
                 StatusFlag = 2,//按下
-                Gnumber = obj.opEntity.OperateGNumber,
+                Gnumber = alvovoCmdEdit.opEntity.OperateGNumber,
                 KeyValue = int.Parse(GetSelectControl().Tag.ToString()),
                 Content = GetSelectControl().Text,
                 EventStatus = 0,

@@ -30,8 +30,8 @@ namespace Alvovo.AlvovoChild
             this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
         }
 
-        private AlvovoCommandEdit obj = null;
-        private LannerioStart tempSart = null;
+        private AlvovoCommandEdit alvovoCmdEdit = null;
+        private LannerioStart lannerioStart = null;
         private CommonClass commonClass = new CommonClass();
         private XmlDocument xmldoc = new XmlDocument();
         private CmdWholeEntity oldEntity = null;
@@ -65,16 +65,16 @@ namespace Alvovo.AlvovoChild
             
             // Mode 0 is opened directly from the start window. Other modes are opened three owners
             // deep. Either cast throws if the owner chain differs.
-            obj = (AlvovoCommandEdit)this.ParentForm;
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+            alvovoCmdEdit = (AlvovoCommandEdit)this.ParentForm;
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;
             // Existing content is loaded only when editing a command that is already of shortcut
             // type 5.
-            if (obj.opEntity.OperateType == 1)
+            if (alvovoCmdEdit.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 5)
+                if (alvovoCmdEdit.cmdEntity.cmdType == 5)
                 {
                     LoadContent();
                 }
@@ -88,8 +88,8 @@ namespace Alvovo.AlvovoChild
         {
             // Find returns null when no entry matches, and the foreach then throws. The loop body
             // reads only CmdContent[0], so extra items just repeat the same assignments.
-            oldEntity = tempSart.liCmdWholeEntity.Find
-                (var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find
+                (var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             foreach (CmdContentEntity entity in oldEntity.CmdContent)
             {
                 txtCmdName.Text = oldEntity.cmdName;
@@ -113,19 +113,19 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(1);
             if (txtCmdName.Text.Trim() == "")
             {
-                QQMessageBox.Show(this.obj, "请输入命令名称！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                QQMessageBox.Show(this.alvovoCmdEdit, "请输入命令名称！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
             }
             else
             {
-                if (obj.opEntity.OperateMode == 0)
+                if (alvovoCmdEdit.opEntity.OperateMode == 0)
                 {
-                    CmdWholeEntity cmd = tempSart.liCmdWholeEntity.Find
+                    CmdWholeEntity cmd = lannerioStart.liCmdWholeEntity.Find
                         (var => var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 5);
                     // Duplicate names are rejected only in mode 0 and only when adding. Editing
                     // may keep the same name.
-                    if (cmd != null && obj.opEntity.OperateType == 0)
+                    if (cmd != null && alvovoCmdEdit.opEntity.OperateType == 0)
                     {
-                        QQMessageBox.Show(this.obj, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(this.alvovoCmdEdit, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                 }
@@ -133,7 +133,7 @@ namespace Alvovo.AlvovoChild
                 {
                     if (string.IsNullOrEmpty(this.txtPath.Text))
                     {
-                        QQMessageBox.Show(this.obj, "选择的文件或文件夹不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(this.alvovoCmdEdit, "选择的文件或文件夹不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                     else
@@ -142,7 +142,7 @@ namespace Alvovo.AlvovoChild
                         {
                             if (!System.IO.Directory.Exists(txtPath.Text))
                             {
-                                QQMessageBox.Show(this.obj, "选择的文件夹不存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                                QQMessageBox.Show(this.alvovoCmdEdit, "选择的文件夹不存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                                 return;
                             }
                         }
@@ -153,7 +153,7 @@ namespace Alvovo.AlvovoChild
                             {
                                 if (!System.IO.File.Exists(txtPath.Text))
                                 {
-                                    QQMessageBox.Show(this.obj, "该文件或文件夹不存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                                    QQMessageBox.Show(this.alvovoCmdEdit, "该文件或文件夹不存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                                     return;
                                 }
                             }
@@ -165,7 +165,7 @@ namespace Alvovo.AlvovoChild
                     string newStr=txtAddress.Text;
                     if(string.IsNullOrEmpty(newStr))
                     {
-                        QQMessageBox.Show(this.obj, "输入的网址不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(this.alvovoCmdEdit, "输入的网址不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                     if(!txtAddress.Text.StartsWith("http://"))
@@ -174,22 +174,22 @@ namespace Alvovo.AlvovoChild
                     }
                     if (!CommonClass.IsUrl(newStr))
                     {
-                        QQMessageBox.Show(this.obj, "非合法的URL地址请重新输入！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(this.alvovoCmdEdit, "非合法的URL地址请重新输入！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                 }
-                if (obj.opEntity.OperateMode == 0)
+                if (alvovoCmdEdit.opEntity.OperateMode == 0)
                 {
-                    tempSart.cmdType.cmdType = 5;
-                    tempSart.cmdType.cmdName = this.txtCmdName.Text.Trim();
+                    lannerioStart.cmdType.cmdType = 5;
+                    lannerioStart.cmdType.cmdName = this.txtCmdName.Text.Trim();
                 }
                 else
                 {
                     // Only button numbers up to 6 report back to the left-side panel that owns the
                     // dialog.
-                    if (obj.opEntity.OperateGNumber <= 6)
+                    if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fuhLeft = (AlvovoLeftChild)obj.Owner;
+                        AlvovoLeftChild fuhLeft = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                         fuhLeft.cmdType.cmdType = 5;
                         fuhLeft.cmdType.cmdName = this.txtCmdName.Text.Trim();
                     }
@@ -197,8 +197,8 @@ namespace Alvovo.AlvovoChild
                 // The data is saved before DialogResult is set, so the caller sees the stored
                 // entry once the dialog returns OK.
                 SaveData();
-                obj.DialogResult = DialogResult.OK;
-                obj.Close();
+                alvovoCmdEdit.DialogResult = DialogResult.OK;
+                alvovoCmdEdit.Close();
             }
         }
 
@@ -207,20 +207,20 @@ namespace Alvovo.AlvovoChild
         {
             // configDataPath must end with a separator, since nothing is inserted between it and
             // folderName.
-            string url = this.tempSart.configDataPath + tempSart.hid.folderName + "\\" + this.tempSart.picEx.Tag.ToString() + ".xml";
+            string url = this.lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + this.lannerioStart.picEx.Tag.ToString() + ".xml";
             CmdWholeEntity CmdWhole = new CmdWholeEntity();
             List<CmdContentEntity> lstCmdCnt = new List<CmdContentEntity>();
-            CmdWhole.mode = obj.opEntity.OperateMode;
+            CmdWhole.mode = alvovoCmdEdit.opEntity.OperateMode;
             CmdWhole.cmdType = 5;
             CmdWhole.cmdName = this.txtCmdName.Text.Trim();
-            CmdWhole.gNumber = obj.opEntity.OperateGNumber;
+            CmdWhole.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
             lstCmdCnt.Add(GetCmdEntity());
 
             CmdWhole.CmdContent = lstCmdCnt;
             // A gNumber of 0 sends no command to the device. The entry is only saved.
             if (CmdWhole.gNumber != 0)
             {
-                HIDCommonClass hid = this.tempSart.hid;
+                HIDCommonClass hid = this.lannerioStart.hid;
                 byte[] tempByte = null;
                 if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                 {
@@ -242,37 +242,37 @@ namespace Alvovo.AlvovoChild
             // exists. The device command above is sent either way.
             if (File.Exists(url))
             {
-                if (obj.opEntity.OperateType == 0)
+                if (alvovoCmdEdit.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(CmdWhole, this.tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
-                    tempSart.liCmdWholeEntity.Add(CmdWhole);
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(CmdWhole);
+                    commonClass.InsertCmdData(CmdWhole, this.lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
+                    lannerioStart.liCmdWholeEntity.Add(CmdWhole);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                        lannerioStart.hid.liGCmdWholeEntity.Add(CmdWhole);
                 }
                 else
                 {
                     // When the edited command was of another type, LoadContent never ran and
                     // oldEntity is still null. This lookup also matches on gNumber.
-                    if (oldEntity == null && obj.cmdEntity.cmdType != 5)
+                    if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 5)
                     {
-                        this.oldEntity = tempSart.liCmdWholeEntity.Find
-                            (var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+                        this.oldEntity = lannerioStart.liCmdWholeEntity.Find
+                            (var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
                     }
-                    commonClass.UpdateCmdData(oldEntity, CmdWhole, this.tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
-                    int cmdIndex = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    commonClass.UpdateCmdData(oldEntity, CmdWhole, this.lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
+                    int cmdIndex = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     // The new entry is inserted before the old one is removed, so it takes the old
                     // entry's position. oldEntity must be in the list, or FindIndex returns -1 and
                     // Insert throws.
-                    tempSart.liCmdWholeEntity.Insert(cmdIndex, CmdWhole);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
+                    lannerioStart.liCmdWholeEntity.Insert(cmdIndex, CmdWhole);
+                    lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
                         // The match here is by mode and gNumber, not by reference. After the
                         // insert, the old entry sits at cmdIndex + 1, which is the slot removed
                         // next.
-                        cmdIndex = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(cmdIndex, CmdWhole);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(cmdIndex + 1);
+                        cmdIndex = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(cmdIndex, CmdWhole);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(cmdIndex + 1);
                     }
                 }
             }
@@ -288,11 +288,11 @@ namespace Alvovo.AlvovoChild
             cmdCnt.ID = 6;
             cmdCnt.CmdID = 4;
             cmdCnt.CmdDetail = 5;
-            cmdCnt.Mode = obj.opEntity.OperateMode;
+            cmdCnt.Mode = alvovoCmdEdit.opEntity.OperateMode;
             cmdCnt.CmdName = this.txtCmdName.Text.Trim();
-            cmdCnt.OperteType = obj.opEntity.OperateType;
+            cmdCnt.OperteType = alvovoCmdEdit.opEntity.OperateType;
             cmdCnt.StatusFlag = 2;
-            cmdCnt.Gnumber = obj.opEntity.OperateGNumber;
+            cmdCnt.Gnumber = alvovoCmdEdit.opEntity.OperateGNumber;
             if (chkWayOne.Checked)
             {
                 cmdCnt.Content = txtPath.Text.Trim();
@@ -343,12 +343,12 @@ namespace Alvovo.AlvovoChild
                     string path = dialog.FileName;
                     if(path.Equals(""))
                     {
-                        QQMessageBox.Show(obj, "路径不能为空！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(alvovoCmdEdit, "路径不能为空！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                     else if (!File.Exists(path))
                     {
-                        QQMessageBox.Show(obj, "指定文件不存在！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
+                        QQMessageBox.Show(alvovoCmdEdit, "指定文件不存在！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
                         return;
                     }
                     else
@@ -368,7 +368,7 @@ namespace Alvovo.AlvovoChild
                             // An empty target leaves the path box blank after the warning, so the
                             // later save stops on the empty path check.
                             if (string.IsNullOrEmpty(link.TargetPath))
-                                QQMessageBox.Show(obj, "不是合法的快捷方式！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
+                                QQMessageBox.Show(alvovoCmdEdit, "不是合法的快捷方式！", "操作提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.AcceptButton1);
                             else
                             { }
                         }

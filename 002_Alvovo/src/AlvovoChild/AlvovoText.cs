@@ -14,8 +14,8 @@ namespace Alvovo.AlvovoChild
     /// </summary>
     public partial class AlvovoText : UserControl
     {
-        private AlvovoCommandEdit obj = null;//其所在的父窗口（指令编辑窗口）
-        private LannerioStart tempSart = null;//主窗口
+        private AlvovoCommandEdit alvovoCmdEdit = null;//其所在的父窗口（指令编辑窗口）
+        private LannerioStart lannerioStart = null;//主窗口
         private CommonClass commonClass = new CommonClass();//公共类
         private CmdWholeEntity oldEntity = null;//原来的实体对象
         //修改之前的命令名称
@@ -49,15 +49,15 @@ namespace Alvovo.AlvovoChild
             this.txtContent.ForeColor = Color.FromArgb(118, 120, 123);
             this.ForeColor = Color.FromArgb(118, 120, 123);
 
-            obj = (AlvovoCommandEdit)this.ParentForm;
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;//设置
+            alvovoCmdEdit = (AlvovoCommandEdit)this.ParentForm;
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner;//设置
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;//G键(查找主窗口)
+                lannerioStart = (LannerioStart)alvovoCmdEdit.Owner.Owner.Owner;//G键(查找主窗口)
             //判断是修改还是新建
-            if (obj.opEntity.OperateType == 1)
+            if (alvovoCmdEdit.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 2)
+                if (alvovoCmdEdit.cmdEntity.cmdType == 2)
                 {
                     LoadContent();
                 }
@@ -70,8 +70,8 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
-                && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             if (oldEntity == null)
                 return;
             txtCmdName.Text = oldEntity.cmdName;
@@ -83,42 +83,42 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(1);
             if (txtCmdName.Text.Trim() == "")
             {
-                QQMessageBox.Show(this.obj, "请输入命令名称！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                QQMessageBox.Show(this.alvovoCmdEdit, "请输入命令名称！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                 return;
             }
-            if (obj.opEntity.OperateMode == 0)
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
             {
-                CmdWholeEntity cmd = tempSart.liCmdWholeEntity.Find
+                CmdWholeEntity cmd = lannerioStart.liCmdWholeEntity.Find
                     (var => var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 2);
                 //修改时可保留原来的名称
                 if (cmd != null && cmd.cmdName != lastName)
                 {
-                    QQMessageBox.Show(this.obj, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                    QQMessageBox.Show(this.alvovoCmdEdit, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                     return;
                 }
             }
             if (string.IsNullOrEmpty(txtContent.Text))
             {
-                QQMessageBox.Show(this.obj, "输入的文本内容不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
+                QQMessageBox.Show(this.alvovoCmdEdit, "输入的文本内容不能为空！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.AcceptButton1);
                 return;
             }
-            if (obj.opEntity.OperateMode == 0)
+            if (alvovoCmdEdit.opEntity.OperateMode == 0)
             {
-                tempSart.cmdType.cmdType = 2;
-                tempSart.cmdType.cmdName = this.txtCmdName.Text.Trim();
+                lannerioStart.cmdType.cmdType = 2;
+                lannerioStart.cmdType.cmdName = this.txtCmdName.Text.Trim();
             }
             else
             {
-                if (obj.opEntity.OperateGNumber <= 6)
+                if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild fuhLeft = (AlvovoLeftChild)obj.Owner;
+                    AlvovoLeftChild fuhLeft = (AlvovoLeftChild)alvovoCmdEdit.Owner;
                     fuhLeft.cmdType.cmdType = 2;
                     fuhLeft.cmdType.cmdName = this.txtCmdName.Text.Trim();
                 }
             }
             SaveData();
-            obj.DialogResult = DialogResult.OK;
-            obj.Close();
+            alvovoCmdEdit.DialogResult = DialogResult.OK;
+            alvovoCmdEdit.Close();
         }
 
         /// <summary>
@@ -126,19 +126,19 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void SaveData()
         {
-            string path = tempSart.configDataPath + tempSart.hid.folderName + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+            string path = lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + lannerioStart.picEx.Tag.ToString() + ".xml";
             CmdWholeEntity wholeEntity = new CmdWholeEntity();
             List<CmdContentEntity> cmdContentEntityList = new List<CmdContentEntity>();
-            wholeEntity.mode = obj.opEntity.OperateMode;
+            wholeEntity.mode = alvovoCmdEdit.opEntity.OperateMode;
             wholeEntity.cmdType = 2;
             wholeEntity.cmdName = txtCmdName.Text.Trim();
-            wholeEntity.gNumber = obj.opEntity.OperateGNumber;
+            wholeEntity.gNumber = alvovoCmdEdit.opEntity.OperateGNumber;
             cmdContentEntityList.Add(GetCmdEntity());
             wholeEntity.CmdContent = cmdContentEntityList;
             //设置为G命令
             if (wholeEntity.gNumber != 0)
             {
-                HIDCommonClass hid = tempSart.hid;
+                HIDCommonClass hid = lannerioStart.hid;
                 byte[] cmd = null;
                 if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                 {
@@ -153,27 +153,27 @@ namespace Alvovo.AlvovoChild
             //更新数据库列表
             if (File.Exists(path))
             {
-                if (obj.opEntity.OperateType == 0)//添加
+                if (alvovoCmdEdit.opEntity.OperateType == 0)//添加
                 {
-                    commonClass.InsertCmdData(wholeEntity, tempSart.picEx.Tag.ToString() + ".xml", tempSart.hid.folderName);
-                    tempSart.liCmdWholeEntity.Add(wholeEntity);
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(wholeEntity);
+                    commonClass.InsertCmdData(wholeEntity, lannerioStart.picEx.Tag.ToString() + ".xml", lannerioStart.hid.folderName);
+                    lannerioStart.liCmdWholeEntity.Add(wholeEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
+                        lannerioStart.hid.liGCmdWholeEntity.Add(wholeEntity);
                 }
                 else//编辑
                 {
-                    if (oldEntity == null && obj.cmdEntity.cmdType != 2)
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode
-                            && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
-                    commonClass.UpdateCmdData(oldEntity, wholeEntity, tempSart.picEx.Tag.ToString(), tempSart.hid.folderName);
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, wholeEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
+                    if (oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 2)
+                        oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode
+                            && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
+                    commonClass.UpdateCmdData(oldEntity, wholeEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
+                    int index = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    lannerioStart.liCmdWholeEntity.Insert(index, wholeEntity);
+                    lannerioStart.liCmdWholeEntity.Remove(oldEntity);
+                    if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, wholeEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        index = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(index, wholeEntity);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -189,11 +189,11 @@ namespace Alvovo.AlvovoChild
             cmdCnt.ID = 6;
             cmdCnt.CmdID = 4;
             cmdCnt.CmdDetail = 2;
-            cmdCnt.Mode = obj.opEntity.OperateMode;
+            cmdCnt.Mode = alvovoCmdEdit.opEntity.OperateMode;
             cmdCnt.CmdName = this.txtCmdName.Text.Trim();
-            cmdCnt.OperteType = obj.opEntity.OperateType;
+            cmdCnt.OperteType = alvovoCmdEdit.opEntity.OperateType;
             cmdCnt.StatusFlag = 2;
-            cmdCnt.Gnumber = obj.opEntity.OperateGNumber;
+            cmdCnt.Gnumber = alvovoCmdEdit.opEntity.OperateGNumber;
             cmdCnt.KeyValue = 0;
             cmdCnt.Content = this.txtContent.Text;
             cmdCnt.EventStatus = 0;
