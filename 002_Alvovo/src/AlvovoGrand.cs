@@ -146,9 +146,9 @@ namespace Alvovo
         {
             // Unsubscribes first so the handler is not left on LannerioStart after the form closes.
             lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
-            AlvovoCommandEdit foExit = (AlvovoCommandEdit)TopLevelControl;
-            if (foExit != null)
-                foExit.Close();
+            AlvovoCommandEdit parentForm = (AlvovoCommandEdit)TopLevelControl;
+            if (parentForm != null)
+                parentForm.Close();
         }
 
         /// <summary>  
@@ -240,9 +240,9 @@ namespace Alvovo
                         {
                             if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                             {
-                                AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                                fgParent.cmdType.cmdType = 0;
-                                fgParent.cmdType.cmdName = "";
+                                AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                                alvovoLeftChild.cmdType.cmdType = 0;
+                                alvovoLeftChild.cmdType.cmdName = "";
                             }
                         }
                         lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
@@ -300,18 +300,18 @@ namespace Alvovo
                 {
                     if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                        fgParent.cmdType.cmdType = 1;
-                        fgParent.cmdType.cmdName = txtCmdName.Text.Trim();
+                        AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                        alvovoLeftChild.cmdType.cmdType = 1;
+                        alvovoLeftChild.cmdType.cmdName = txtCmdName.Text.Trim();
                     }
                 }
                 else
                 {
                     if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fgParent = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                        fgParent.cmdType.cmdType = 1;
-                        fgParent.cmdType.cmdName = txtCmdName.Text.Trim();
+                        AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                        alvovoLeftChild.cmdType.cmdType = 1;
+                        alvovoLeftChild.cmdType.cmdName = txtCmdName.Text.Trim();
                     }
                 }
             }
@@ -448,8 +448,8 @@ namespace Alvovo
             lannerioStart.HongHandlerEvent -= MyHongHandlerEvent;
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(0);
-            AlvovoCommandEdit fgClone = (AlvovoCommandEdit)TopLevelControl;
-            fgClone.Close();
+            AlvovoCommandEdit parentForm = (AlvovoCommandEdit)TopLevelControl;
+            parentForm.Close();
         }
 
         private void btnDrop_Click(object sender, EventArgs e)

@@ -377,7 +377,7 @@ namespace Alvovo
             this.Text = "AlvovoLeft";
             this.TransparencyKey = System.Drawing.Color.Transparent;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AlvovoLeftChild_FormClosed);
-            this.Load += new System.EventHandler(this.AlvovoLeft_Load);
+            this.Load += new System.EventHandler(this.AlvovoLeftChild_Load);
             this.VisibleChanged += new System.EventHandler(this.AlvovoLeftChild_VisibleChanged);
             this.plGOne.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btnGOne)).EndInit();

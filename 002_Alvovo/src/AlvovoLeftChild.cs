@@ -40,7 +40,7 @@ namespace Alvovo
 
         LannerioStart lannerioStart = null;
 
-        void AlvovoLeft_Load(object sender, EventArgs e)
+        void AlvovoLeftChild_Load(object sender, EventArgs e)
         {
             cmdType=new CmdEntity();
             //给Left设定当前窗口的位置
@@ -509,10 +509,10 @@ namespace Alvovo
                         // the rest. For mode 1 and G3 that is 64 + 48 + 3 = 115 (0x73); mode 3
                         // with G6 gives 246, the largest value that fits. A mode of 4 or more
                         // wraps past 255 when cast to byte.
-                        int offset = (int)mode << 6;
-                        int offMax = 0x30;
-                        byte len = (byte)(offset + offMax + gNumber);
-                        data = new byte[] { 0x06, 0x0D, operateType, len, 0, 0, 0, 0 };
+                        int cmdMode = (int)mode << 6;
+                        int cmdReset = 0x30;
+                        byte gCode = (byte)(cmdMode + cmdReset + gNumber);
+                        data = new byte[] { 0x06, 0x0D, operateType, gCode, 0, 0, 0, 0 };
                         lannerioStart.hid.SetDataOut(data); 
                     }
                     btnGCommon.Text = "";

@@ -125,9 +125,9 @@ namespace Alvovo.AlvovoChild
             else if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
             {
 
-                AlvovoLeftChild child1 = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                child1.cmdType.cmdType = 6;
-                child1.cmdType.cmdName = GetCmdName(rdBtn);
+                AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                alvovoLeftChild.cmdType.cmdType = 6;
+                alvovoLeftChild.cmdType.cmdName = GetCmdName(rdBtn);
             }
             SaveData();
             alvovoCmdEdit.DialogResult = DialogResult.OK;

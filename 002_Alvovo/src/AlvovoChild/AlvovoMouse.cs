@@ -68,15 +68,15 @@ namespace Alvovo.AlvovoChild
                          && var.mode == alvovoCmdEdit.opEntity.OperateMode
                          && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType
                          && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
-            foreach (Control item2 in Controls)
+            foreach (Control control in Controls)
             {
-                if (item2 is ControlExs.QQRadioButton)
+                if (control is ControlExs.QQRadioButton)
                 {
                     // A saved binding is matched by its button text, so changing a button's Text
                     // stops older saved bindings from being reselected.
-                    if (item2.Text == alvovoCmdEdit.cmdEntity.cmdName)
+                    if (control.Text == alvovoCmdEdit.cmdEntity.cmdName)
                     {
-                        ((ControlExs.QQRadioButton)item2).Checked = true;
+                        ((ControlExs.QQRadioButton)control).Checked = true;
                         break;
                     }
                 }
@@ -104,9 +104,9 @@ namespace Alvovo.AlvovoChild
             {
                 if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild temp = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                    temp.cmdType.cmdType = 3;//鼠标功能类
-                    temp.cmdType.cmdName = control.Text.Trim();//鼠标细分功能
+                    AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                    alvovoLeftChild.cmdType.cmdType = 3;//鼠标功能类
+                    alvovoLeftChild.cmdType.cmdName = control.Text.Trim();//鼠标细分功能
                 }
             }
 
@@ -134,10 +134,10 @@ namespace Alvovo.AlvovoChild
             //2»写入临时数据
             if (wholeEntity.gNumber != 0)
             {
-                HIDCommonClass commonClass = lannerioStart.hid;
+                HIDCommonClass hid = lannerioStart.hid;
                 byte[] buffer = new byte[8];
                 buffer[0] = 6;
-                if (commonClass.folderName == "FL8000S" || commonClass.folderName == "FL8000" || commonClass.folderName == "FL8000U" || commonClass.folderName == "FL8000X")
+                if (hid.folderName == "FL8000S" || hid.folderName == "FL8000" || hid.folderName == "FL8000U" || hid.folderName == "FL8000X")
                 {
                     buffer = new byte[8];
                     buffer[0] = 6;
@@ -160,7 +160,7 @@ namespace Alvovo.AlvovoChild
                     buffer[3] = (byte)(x + y);
                     buffer[4] = (byte)wholeEntity.CmdContent[0].KeyValue;
                 }
-                commonClass.SetDataOut(buffer);
+                hid.SetDataOut(buffer);
             }
             //3»更新数据库列表
             if (File.Exists(path))
@@ -187,20 +187,20 @@ namespace Alvovo.AlvovoChild
                           && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
                     commonClass.UpdateCmdData(oldEntity, wholeEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     //更新列表
-                    int indexMom = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    int index = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     // Insert before removing so the new entry takes the old one's place. The old
-                    // entry shifts to indexMom + 1 and Remove then drops it by reference.
-                    lannerioStart.liCmdWholeEntity.Insert(indexMom, wholeEntity);
+                    // entry shifts to index + 1 and Remove then drops it by reference.
+                    lannerioStart.liCmdWholeEntity.Insert(index, wholeEntity);
                     lannerioStart.liCmdWholeEntity.Remove(oldEntity);
                     if (alvovoCmdEdit.opEntity.OperateMode != 0)
                     {
-                        indexMom = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
+                        index = lannerioStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
                                                                               && var.gNumber == oldEntity.gNumber);
-                        // The old entry shifts to indexMom + 1 here, which is why RemoveAt uses
+                        // The old entry shifts to index + 1 here, which is why RemoveAt uses
                         // that index. Unlike the list above, this one is matched by mode and
                         // gNumber, not by reference.
-                        lannerioStart.hid.liGCmdWholeEntity.Insert(indexMom, wholeEntity);
-                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(indexMom + 1);
+                        lannerioStart.hid.liGCmdWholeEntity.Insert(index, wholeEntity);
+                        lannerioStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -257,8 +257,8 @@ namespace Alvovo.AlvovoChild
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(0);
-            AlvovoCommandEdit sFrom = (AlvovoCommandEdit)TopLevelControl;
-            sFrom.Close();
+            AlvovoCommandEdit parentForm = (AlvovoCommandEdit)TopLevelControl;
+            parentForm.Close();
         }
     }
 }

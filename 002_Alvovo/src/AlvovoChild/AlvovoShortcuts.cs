@@ -189,9 +189,9 @@ namespace Alvovo.AlvovoChild
                     // dialog.
                     if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                     {
-                        AlvovoLeftChild fuhLeft = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                        fuhLeft.cmdType.cmdType = 5;
-                        fuhLeft.cmdType.cmdName = this.txtCmdName.Text.Trim();
+                        AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                        alvovoLeftChild.cmdType.cmdType = 5;
+                        alvovoLeftChild.cmdType.cmdName = this.txtCmdName.Text.Trim();
                     }
                 }
                 // The data is saved before DialogResult is set, so the caller sees the stored
@@ -207,7 +207,7 @@ namespace Alvovo.AlvovoChild
         {
             // configDataPath must end with a separator, since nothing is inserted between it and
             // folderName.
-            string url = this.lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + this.lannerioStart.picEx.Tag.ToString() + ".xml";
+            string path = this.lannerioStart.configDataPath + lannerioStart.hid.folderName + "\\" + this.lannerioStart.picEx.Tag.ToString() + ".xml";
             CmdWholeEntity CmdWhole = new CmdWholeEntity();
             List<CmdContentEntity> lstCmdCnt = new List<CmdContentEntity>();
             CmdWhole.mode = alvovoCmdEdit.opEntity.OperateMode;
@@ -240,7 +240,7 @@ namespace Alvovo.AlvovoChild
             }
             // The XML write and both in-memory list updates run only when the configuration file
             // exists. The device command above is sent either way.
-            if (File.Exists(url))
+            if (File.Exists(path))
             {
                 if (alvovoCmdEdit.opEntity.OperateType == 0)
                 {
@@ -318,8 +318,8 @@ namespace Alvovo.AlvovoChild
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(0);
-            AlvovoCommandEdit fuhC = (AlvovoCommandEdit)this.TopLevelControl;
-            fuhC.Close();
+            AlvovoCommandEdit parentForm = (AlvovoCommandEdit)this.TopLevelControl;
+            parentForm.Close();
         }
 
         private void btnOpen_Click(object sender, EventArgs e)

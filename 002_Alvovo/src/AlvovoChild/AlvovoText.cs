@@ -111,9 +111,9 @@ namespace Alvovo.AlvovoChild
             {
                 if (alvovoCmdEdit.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild fuhLeft = (AlvovoLeftChild)alvovoCmdEdit.Owner;
-                    fuhLeft.cmdType.cmdType = 2;
-                    fuhLeft.cmdType.cmdName = this.txtCmdName.Text.Trim();
+                    AlvovoLeftChild alvovoLeftChild = (AlvovoLeftChild)alvovoCmdEdit.Owner;
+                    alvovoLeftChild.cmdType.cmdType = 2;
+                    alvovoLeftChild.cmdType.cmdName = this.txtCmdName.Text.Trim();
                 }
             }
             SaveData();
