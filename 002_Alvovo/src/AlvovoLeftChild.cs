@@ -509,7 +509,7 @@ namespace Alvovo
                         // the rest. For mode 1 and G3 that is 64 + 48 + 3 = 115 (0x73); mode 3
                         // with G6 gives 246, the largest value that fits. A mode of 4 or more
                         // wraps past 255 when cast to byte.
-                        int cmdMode = (int)mode << 6;
+                        int cmdMode = mode << 6;
                         int cmdReset = 0x30;
                         byte gCode = (byte)(cmdMode + cmdReset + gNumber);
                         data = new byte[] { 0x06, 0x0D, operateType, gCode, 0, 0, 0, 0 };

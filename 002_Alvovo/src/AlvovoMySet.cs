@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
@@ -100,7 +99,7 @@ namespace Alvovo
         #region AlvovoSet_Load 
         private void AlvovoSet_Load(object sender, EventArgs e)
         {
-            this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 10) as GraphicsPath);
+            this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 10));
             this.ForeColor = System.Drawing.Color.FromArgb(118, 120, 123);
             LoadConfig();
         }

@@ -1831,7 +1831,7 @@ namespace Alvovo
                 {
                     // Example: 1 of 4 sent gives Math.Round(0.25, 2) = 0.25, shown as "25%". With
                     // an empty list the label is left unchanged.
-                    double temp = Math.Round((((double)cmdIndex) / ((double)hid.liGCmdWholeEntity.Count)), 2);
+                    double temp = Math.Round((double)cmdIndex / hid.liGCmdWholeEntity.Count, 2);
                     lbPro.Text = (temp * 100).ToString() + "%";
                 }
             }

@@ -62,7 +62,7 @@ namespace Alvovo.AlvovoChild
 
             if (alvovoCmdEdit.opEntity.OperateType == 1)//表示修改状态
             {
-                if ((int)alvovoCmdEdit.cmdEntity.cmdType == 6)
+                if (alvovoCmdEdit.cmdEntity.cmdType == 6)
                 {
                     LoadContent();
                 }
@@ -74,7 +74,7 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && (int)var.cmdType == (int)this.alvovoCmdEdit.cmdEntity.cmdType && (int)var.gNumber == (int)this.alvovoCmdEdit.opEntity.OperateGNumber);
+            this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && var.cmdType == this.alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == this.alvovoCmdEdit.opEntity.OperateGNumber);
             // These three commands are stored under fixed names that do not appear in their button
             // text. They must match the names returned for tags 4, 5 and 13 in GetCmdName.
             if (alvovoCmdEdit.cmdEntity.cmdName == "IE下个标签")
@@ -190,7 +190,7 @@ namespace Alvovo.AlvovoChild
                     // LoadContent only runs for type 6 commands. When another command type is
                     // being replaced, the old entity is looked up here.
                     if (this.oldEntity == null && alvovoCmdEdit.cmdEntity.cmdType != 6)//利用字符串在list中查是否存在
-                       this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && (int)var.cmdType == (int)this.alvovoCmdEdit.cmdEntity.cmdType && (int)var.gNumber == (int)this.alvovoCmdEdit.opEntity.OperateGNumber);
+                       this.oldEntity = this.lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == this.alvovoCmdEdit.cmdEntity.cmdName && var.mode == this.alvovoCmdEdit.opEntity.OperateMode && var.cmdType == this.alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == this.alvovoCmdEdit.opEntity.OperateGNumber);
                     commonClass.UpdateCmdData(oldEntity, wholeEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     // Inserting at the old index before removing the old entity keeps the command
                     // at the same position in the list.

@@ -80,7 +80,7 @@ namespace Alvovo.AlvovoChild
         {
             // Sets oldEntity to the stored command with the same name, mode, type and group
             // number, or null if there is none.
-            oldEntity = lannerioStart.liCmdWholeEntity.Find(@var => @var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && @var.mode == alvovoCmdEdit.opEntity.OperateMode && @var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && @var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
+            oldEntity = lannerioStart.liCmdWholeEntity.Find(var => var.cmdName == alvovoCmdEdit.cmdEntity.cmdName && var.mode == alvovoCmdEdit.opEntity.OperateMode && var.cmdType == alvovoCmdEdit.cmdEntity.cmdType && var.gNumber == alvovoCmdEdit.opEntity.OperateGNumber);
             foreach (Control c in panel.Controls)
             {
                 // The saved cmdName is matched against the radio button's Text, so renaming a
@@ -201,7 +201,7 @@ namespace Alvovo.AlvovoChild
                     commonClass.UpdateCmdData(oldEntity, newEntity, lannerioStart.picEx.Tag.ToString(), lannerioStart.hid.folderName);
                     // Finds the exact instance by reference. The new entity is inserted in its
                     // slot and the old one removed, which keeps the list order.
-                    int index = lannerioStart.liCmdWholeEntity.FindIndex(var => (object)var == (object)oldEntity);
+                    int index = lannerioStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     lannerioStart.liCmdWholeEntity.Insert(index, newEntity);
                     lannerioStart.liCmdWholeEntity.Remove(oldEntity);
                     if (alvovoCmdEdit.opEntity.OperateMode != 0)
