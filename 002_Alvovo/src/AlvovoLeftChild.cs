@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Alvovo.Entity;
-using GenericHid.NewLogger;
-using GenericHid.Enums;
 using HIDClass;
 using ControlExs;
 using HIDClass.Entity;

@@ -15,7 +15,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using Microsoft.Win32;
-using Skin;
 
 namespace Alvovo
 {
