@@ -29,7 +29,7 @@ namespace Alvovo
         public static extern bool ReleaseCapture();
         [DllImport("user32.dll")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        private const int WS_CLIPCHILDREN = 0x02000000;
+        private const int WS_EX_COMPOSITED = 0x02000000;
         private const int WS_MINIMIZEBOX = 0x00020000;   // Winuser.h中定义
         private const int WS_MAXIMIZEBOX = 0x00010000;   // Winuser.h中定义
         private const int WS_SYSMENU = 0x00080000;  //窗口标题栏上创建控制菜单框
@@ -956,7 +956,7 @@ namespace Alvovo
                             th.Start();
                         }
                     }
-                    cp.ExStyle |= WS_CLIPCHILDREN;
+                    cp.ExStyle |= WS_EX_COMPOSITED;
                 }
                 return cp;
             }
