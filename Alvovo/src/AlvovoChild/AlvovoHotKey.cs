@@ -15,7 +15,7 @@ namespace Alvovo.AlvovoChild
     public partial class AlvovoHotKey : UserControl
     {
         AlvovoCommandEdit alvovoCmdEdit = null;//其所在的父窗口（指令编辑窗口）
-        LannerioStart lannerioStart = null;//上一个对象
+        LannerioStart lannerioStart = null;//主窗口
         CommonClass commonClass = new CommonClass();//公共类
         XmlDocument xmldoc = new XmlDocument();
         private HIDClass.Entity.CmdWholeEntity oldEntity = null;//原来的实体对象
